@@ -1,0 +1,67 @@
+namespace CPS
+{
+    public partial class Form1
+    {
+        private void Button1_Click(object sender, System.EventArgs e)
+        {
+            this.Freq = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.ComboBox1.SelectedItem);
+            this.Num_of_cycles = this.TextBox2.Text;
+            this.append = "";
+            // Only the four listed units match. With no unit selected, no case runs, so Result
+            // keeps its value from the previous click.
+            switch (this.Freq ?? "")
+            {
+                case "Hz":
+                    // Val reads only the leading number and gives 0 for blank or non-numeric text.
+                    // A zero frequency makes Cps infinite, and new decimal then throws.
+                    this.Freq_val = Microsoft.VisualBasic.Conversion.Val(this.TextBox1.Text);
+                    this.Cps = 1.0d / this.Freq_val;
+                    this.Ccps = new decimal(this.Cps);
+                    this.Result = new decimal(System.Convert.ToDouble(this.Ccps) * Microsoft.VisualBasic.Conversion.Val(this.TextBox2.Text));
+                    break;
+                case "KHz":
+                    this.Freq_val = Microsoft.VisualBasic.Conversion.Val(this.TextBox1.Text) * 1000.0d;
+                    this.Cps = 1.0d / this.Freq_val;
+                    this.Ccps = new decimal(this.Cps);
+                    this.Result = new decimal(System.Convert.ToDouble(this.Ccps) * Microsoft.VisualBasic.Conversion.Val(this.TextBox2.Text));
+                    break;
+                case "MHz":
+                    this.Freq_val = Microsoft.VisualBasic.Conversion.Val(this.TextBox1.Text) * 1.0e6d;
+                    this.Cps = 1.0d / this.Freq_val;
+                    this.Ccps = new decimal(this.Cps);
+                    this.Result = new decimal(System.Convert.ToDouble(this.Ccps) * Microsoft.VisualBasic.Conversion.Val(this.TextBox2.Text));
+                    break;
+                case "GHz":
+                    this.Freq_val = Microsoft.VisualBasic.Conversion.Val(this.TextBox1.Text) * 1.0e9d;
+                    this.Cps = 1.0d / this.Freq_val;
+                    this.Ccps = new decimal(this.Cps);
+                    this.Result = new decimal(System.Convert.ToDouble(this.Ccps) * Microsoft.VisualBasic.Conversion.Val(this.TextBox2.Text));
+                    break;
+            }
+            // The thresholds pick the largest unit that gives a value of at least 1. For example,
+            // 8 MHz and 1000 cycles give 1.25e-4 s, which is shown as 125 μS.
+            if (decimal.Compare(this.Result, decimal.One) >= 0)
+            {
+                this.Result = this.Result;
+                this.append = " S";
+            }
+            else if (System.Convert.ToDouble(this.Result) >= 1.0e-3d)
+            {
+                this.Result = decimal.Multiply(this.Result, new decimal(1000));
+                this.append = " mS";
+            }
+            else if (System.Convert.ToDouble(this.Result) >= 1.0e-6d)
+            {
+                this.Result = decimal.Multiply(this.Result, new decimal(1000000));
+                this.append = " μS";
+            }
+            else if (System.Convert.ToDouble(this.Result) >= 1.0e-9d)
+            {
+                this.Result = decimal.Multiply(this.Result, new decimal(1000000000));
+                this.append = " nS";
+            }
+            // Values under 1e-9 s skip all branches, so they stay in seconds with no unit suffix.
+            this.TextBox3.Text = Microsoft.VisualBasic.Strings.Format(this.Result, "######.######") + this.append;
+        }
+    }
+}

@@ -1,0 +1,123 @@
+using CPS_A6.Common;
+
+namespace CPS_A6.Data
+{
+    public class DataApp
+    {
+        public DatZoneInfo[] dataZoneInfor = null;
+        public DatPbookInfo[] dataPbookInfor = null;
+        public DatRxGrpInfo[] dataRxGrpInfor = null;
+        public DatMsgInfo[] dataMsgInfo = null;
+        public DatEncryptInfo dataEncInfo = null;
+        public DatScanInfo[] dataScanInfor = null;
+        public DatEmergInfo[] dataEmergInfor = null;
+        public DatChannelInfo[] dataChnInfor = null;
+        public DatMenuCfgInfo dataMenuCfgInfor = null;
+        public DatGenSetInfo dataGenSetInfor = null;
+        public DatKeySetInfo[] dataKeySetInfor = null;
+        public DatDtmfEncInfo dataDtmfEncInfor = null;
+        public DatDtmfSysInfo[] dataDtmfSysInfor = null;
+        public DatDtmfDecInfo[] dataDtmfDecInfor = null;
+        public DatSignInfo dataSignInfor = null;
+        public DatDmrSet dataDmrSet = null;
+        public DatPushTalk[] dataPushTalk = null;
+        public DatRoamingInfo[] dataRoaming = null;
+
+        public DataApp()
+        {
+            dataGenSetInfor = new DatGenSetInfo();
+            dataKeySetInfor = new DatKeySetInfo[]
+            {
+                new DatKeySetInfo(), new DatKeySetInfo(), new DatKeySetInfo(),
+                new DatKeySetInfo(), new DatKeySetInfo(), new DatKeySetInfo(),
+                new DatKeySetInfo(), new DatKeySetInfo()
+
+            };
+            dataDmrSet = new DatDmrSet();
+            DatZoneInfo.ZoneTotal = 0;
+            DatZoneInfo[] zones = new DatZoneInfo[250];
+            for (int i = 0; i < zones.Length; i++)
+            {
+                zones[i] = new DatZoneInfo();
+            }
+            dataZoneInfor = zones;
+            DatPbookInfo.PbTotal = 0;
+            DatPbookInfo[] contacts = new DatPbookInfo[2048];
+            for (int i = 0; i < contacts.Length; i++)
+            {
+                contacts[i] = new DatPbookInfo();
+            }
+            dataPbookInfor = contacts;
+            DatRxGrpInfo.RxGrpTotal = 0;
+            DatRxGrpInfo[] rxGroups = new DatRxGrpInfo[250];
+            for (int i = 0; i < rxGroups.Length; i++)
+            {
+                rxGroups[i] = new DatRxGrpInfo();
+            }
+            dataRxGrpInfor = rxGroups;
+            DatMsgInfo.MsgTotal = 0;
+            dataMsgInfo = new DatMsgInfo[]
+            {
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo(), new DatMsgInfo(),
+                new DatMsgInfo(), new DatMsgInfo()
+            };
+            dataEncInfo = new DatEncryptInfo();
+            DatScanInfo.ScanTotal = 0;
+            DatScanInfo[] scans = new DatScanInfo[250];
+            for (int i = 0; i < scans.Length; i++)
+            {
+                scans[i] = new DatScanInfo();
+            }
+            dataScanInfor = scans;
+            DatEmergInfo.EmergTotal = 0;
+            dataEmergInfor = new DatEmergInfo[]
+            {
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo(), new DatEmergInfo(),
+                new DatEmergInfo(), new DatEmergInfo()
+            };
+            DatChannelInfo.ChnTotal = 0;
+            DatChannelInfo[] channels = new DatChannelInfo[2048];
+            for (int i = 0; i < channels.Length; i++)
+            {
+                channels[i] = new DatChannelInfo();
+            }
+            dataChnInfor = channels;
+            dataPushTalk = new DatPushTalk[]
+            {
+                new DatPushTalk(), new DatPushTalk(), new DatPushTalk(),
+                new DatPushTalk(), new DatPushTalk(), new DatPushTalk()
+            };
+            dataRoaming = new DatRoamingInfo[]
+            {
+                new DatRoamingInfo(), new DatRoamingInfo(), new DatRoamingInfo(),
+                new DatRoamingInfo(), new DatRoamingInfo(), new DatRoamingInfo(),
+                new DatRoamingInfo(), new DatRoamingInfo()
+            };
+        }
+    }
+
+}

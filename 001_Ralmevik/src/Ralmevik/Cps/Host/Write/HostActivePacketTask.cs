@@ -1,0 +1,44 @@
+using Ralmevik.Cps.StructEntities;
+using Ralmevik.Host;
+using Ralmevik.Host.Contact;
+
+
+
+namespace Ralmevik.Cps.Host.Write
+{
+    /// <summary>
+    /// Sends the active-confirm command between a suspend write and an active write.
+    /// </summary>
+    public class HostActivePacketTask : CommandFormatDevicePacket
+    {
+        public uint CpsCommandAddress { get; private set; }
+        public override ushort SendCmd
+        {
+            get
+            {
+                var rw = new HostActiveComfirmPacket();
+                return rw.Cmd;
+            }
+        }
+        public HostActivePacketTask( uint address)
+        {
+            this.CpsCommandAddress = address;
+
+        }
+
+        protected override HOST_RESULT ExecProcess(System.IO.Ports.SerialPort serialPort)
+        {
+            HOST_RESULT rez = HostIO.Instance.WriteAddressSRAM(serialPort, preSuspend, preSAAddress, (byte)0x84);
+            if (rez == HOST_RESULT.Success)
+            {
+                byte[] data = GetWriteBytes();
+                rez = HostIO.Instance.WriteAddressSRAM(serialPort, data, this.CpsCommandAddress, (byte)(0x080 + 0x03));
+            }
+
+            // The active write runs even when an earlier step failed, and its result replaces the
+            // earlier one.
+            rez = HostIO.Instance.WriteAddressSRAM(serialPort, preActive, preSAAddress, (byte)0x84);
+            return rez;
+        }
+    }
+}
