@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Ralmevik.Cps;
 
 namespace CPS_5RH
 {
