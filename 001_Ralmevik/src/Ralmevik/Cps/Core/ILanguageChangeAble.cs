@@ -1,0 +1,7 @@
+namespace Ralmevik.Cps.Core
+{
+    public interface ILanguageChangeAble
+    {
+        void ChangeLanguage(I18n lang);
+    }
+}

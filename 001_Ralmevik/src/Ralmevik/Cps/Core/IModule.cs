@@ -1,0 +1,9 @@
+using System;
+
+namespace Ralmevik.Cps.Core
+{
+    public interface IModule : IDisposable
+    {
+        event EventHandler DataObjectChanged;
+    }
+}

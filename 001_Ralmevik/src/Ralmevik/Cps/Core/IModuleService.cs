@@ -1,0 +1,7 @@
+namespace Ralmevik.Cps.Core
+{
+    public interface IModuleService
+    {
+        I18n I18N { get; }
+    }
+}
