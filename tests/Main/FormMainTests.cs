@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+using CPS_5RH;
+using Ralmevik.Cps;
+using Ralmevik.Cps.Core;
+using Ralmevik.Cps.Modules;
+using Xunit;
+
+namespace Ralmevik.Tests.Main
+{
+    public class FormMainTests : IDisposable
+    {
+        private readonly FormMain _form = new FormMain();
+
+        private ListBox Modules => (ListBox)_form.Controls.Find("lst_Modules", true)[0];
+
+        private Panel Page => (Panel)_form.Controls.Find("pnl_Page", true)[0];
+
+        public void Dispose()
+        {
+            _form.Dispose();
+        }
+
+        private void AssertCaptions(string lang)
+        {
+            var texts = new I18n(lang);
+            var listed = Modules.Items.Cast<ModuleBase>().ToList();
+            Assert.Equal(App.Instance.CurrentFile.Data.Header.ModulesInfo.Count + 1, listed.Count);
+            foreach (var module in listed)
+                Assert.Equal(texts.GetString(module.Name + ".Caption"), Modules.GetItemText(module));
+        }
+
+        [Fact]
+        public void Start_ListsEveryEnabledModuleUnderItsCaption()
+        {
+            AssertCaptions(Settings.Lang);
+        }
+
+        [Fact]
+        public void ChoosingAModule_ShowsItsPage()
+        {
+            var module = Modules.Items.Cast<ModuleBase>().First(m => m.Name == "RoamingModule");
+            Modules.SelectedItem = module;
+            Assert.Same(module.ModulePanel, Page.Controls[0]);
+        }
+
+        [Fact]
+        public void SaveThenOpen_GivesBackAnEditedValue()
+        {
+            string path = Path.GetTempFileName();
+            App.Instance.CurrentFile.Data.Channel.ChannelList[0].Name = "Edited";
+            _form.SaveFile(path);
+            _form.NewFile();
+            Assert.NotEqual("Edited", App.Instance.CurrentFile.Data.Channel.ChannelList[0].Name);
+
+            Assert.True(_form.OpenFile(path));
+            Assert.Equal("Edited", App.Instance.CurrentFile.Data.Channel.ChannelList[0].Name);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void OpeningABrokenFile_KeepsTheOpenCodeplug()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "{ \"Data\": [ broken");
+            var open = App.Instance.CurrentFile;
+            string shown = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != _form);
+                if (box == null) return;
+                shown = box.Text;
+                timer.Stop();
+                box.Close();
+            };
+            timer.Start();
+
+            Assert.False(_form.OpenFile(path));
+            Assert.Same(open, App.Instance.CurrentFile);
+            Assert.Equal(new I18n(Settings.Lang).GetString("G.Error"), shown);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void SwitchingTheLanguage_RelabelsTheCaptions()
+        {
+            _form.ChangeLanguage("en");
+            AssertCaptions("en");
+            _form.ChangeLanguage("zh");
+            AssertCaptions("zh");
+        }
+    }
+}
