@@ -1,7 +1,5 @@
-using Ralmevik.Cps.Auh;
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.DTO;
-using Ralmevik.Cps.Lib;
 using System;
 using System.Windows.Forms;
 
