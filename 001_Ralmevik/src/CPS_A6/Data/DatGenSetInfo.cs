@@ -390,5 +390,10 @@ namespace CPS_A6.Data
             set { radioname = value; }
         }
 
+        /// <summary>
+        /// Voice encryption switch: 0 offers the basic encryption type only.
+        /// </summary>
+        public byte VoiceEncrpySwitch { get; set; }
+
     }
 }

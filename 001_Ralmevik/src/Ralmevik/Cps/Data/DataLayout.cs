@@ -26,10 +26,50 @@ namespace Ralmevik.Cps.Data
 
         public DataHeader Header { get; set; } = new DataHeader();
 
+        public ModuleDataBasicInfo BasicInfo { get; set; }
+
+        public ModuleDataBaseConfigs Bc { get; set; }
+
+        public ModuleDataZone Zone { get; set; }
+
+        public ModuleDataShortMessage Msg { get; set; }
+
+        public ModuleDataContact Ct { get; set; }
+
+        public ModuleDataScanList ScanList { get; set; }
+
+        public ModuleDataChannel Channel { get; set; }
+
+        public ModuleDataKF KeyFunc { get; set; }
+
+        public ModuleDataRg Rg { get; set; }
+
+        public ModuleDataEncrypt Enpt { get; set; }
+
+        public ModuleDataDtmf Dtmf { get; set; }
+
+        public ModuleDataDigitEmergencySystem EmergencySystem { get; set; }
+
+        public ModuleDataDmrSetting Dmr { get; set; }
+
+        public ModuleDataPushToCall PushToCall { get; set; }
+
+        public ModuleDataGPS GPS { get; set; }
+
+        public ModuleDataMenu Menu { get; set; }
+
+        public ModuleDataRoaming Roaming { get; set; }
+
+        public ModuleDataPTTId PTTId { get; set; }
+
         /// <summary>The blocks by id (DataType); index 0 is unused.</summary>
         private object[] Blocks()
         {
-            return new object[] { null };
+            return new object[]
+            {
+                null, BasicInfo, Bc, Zone, Msg, Ct, ScanList, Channel, KeyFunc, Rg, Enpt, Dtmf,
+                EmergencySystem, Dmr, PushToCall, GPS, Menu, Roaming, PTTId
+            };
         }
 
         /// <summary>The block of the id, or null when it is missing or of another type.</summary>
