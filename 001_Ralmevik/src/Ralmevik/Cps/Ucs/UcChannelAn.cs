@@ -1,4 +1,3 @@
-using Ralmevik.Cps.Comm;
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.DTO;

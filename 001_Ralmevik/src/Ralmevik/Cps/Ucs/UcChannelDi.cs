@@ -1,9 +1,7 @@
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.DTO;
-using Ralmevik.Cps.GPS;
 using Ralmevik.Cps.Helpers;
-using Ralmevik.CPS_Base.Data;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -565,7 +563,7 @@ namespace Ralmevik.Cps.Ucs
 
             this._ci.Power = (byte)(this.uc_Power.ValueOn ? 1 : 0);
 
-            this._ci.Polite = 0;
+            this._ci.Polite = (byte)(this.uc_Polite.ValueOn ? 0 : 1);
 
             if (this.uc_EmergencySys.Value == null)
             {
@@ -577,9 +575,9 @@ namespace Ralmevik.Cps.Ucs
                 this._ci.EmergencySys = (byte)((item as DigitEmergencySystemInfo)?.Index ?? 0);
             }
 
-            // These early returns leave the default contact, PTT strategy, roaming, GPS, AES and
-            // encryption fields below unsaved when there is no open file or no emergency-system
-            // module. The fields above have already been written by then.
+            // This early return leaves the default contact, PTT strategy, roaming, GPS, AES and
+            // encryption fields below unsaved when there is no open file. The fields above have
+            // already been written by then.
             var file = App.Instance.CurrentFile;
             if (file == null)
             {
@@ -587,10 +585,6 @@ namespace Ralmevik.Cps.Ucs
             }
 
             var modContact = file.Data.Get<ModuleDataDigitEmergencySystem>(ModuleDataType.DigitEmergencySystem);
-            if (modContact == null)
-            {
-                return;
-            }
 
             if (this.uc_DefCall.Value != null)
             {
@@ -617,8 +611,8 @@ namespace Ralmevik.Cps.Ucs
                     // emergency system that reverts to this channel, or to 65535, is pointed at
                     // the first available non-analog channel whose own contact is a group call.
                     // With no such channel it gets 65534. This writes into the emergency-system
-                    // module, not into the channel.
-                    modContact.SystemInfoList.ForEach(sys =>
+                    // module, not into the channel, and is skipped when there is no such module.
+                    modContact?.SystemInfoList.ForEach(sys =>
                     {
                         if (sys.AnaOrDig != (byte)EmergencySystemInfoType.Ana)//数字
                         {
@@ -845,11 +839,11 @@ namespace Ralmevik.Cps.Ucs
 
         private void tabPage1_Scroll(object sender, ScrollEventArgs e)
         {
-            for (int i = 0; i < tabPage1.Controls.Count; i++)
+            for (int i = 0; i < flowLayoutPanel1.Controls.Count; i++)
             {
-                if (tabPage1.Controls[i] is ucComboBoxPresentation)
+                if (flowLayoutPanel1.Controls[i] is ucComboBoxPresentation)
                 {
-                    (tabPage1.Controls[i] as ucComboBoxPresentation).SetFalseDrop();
+                    (flowLayoutPanel1.Controls[i] as ucComboBoxPresentation).SetFalseDrop();
                 }
             }
         }

@@ -205,7 +205,7 @@ namespace Ralmevik.Cps.Ucs
             var c = ddl_Type.SelectedItem as LangchangeAbleText<byte>;
             if (c == null)
             {
-                _ota.ContactId = 0;
+                _ota.FuncIndex = 0;
                 return;
             }
             
@@ -228,14 +228,14 @@ namespace Ralmevik.Cps.Ucs
 
             if (ddl_Msg.SelectedItem == null)
             {
-                _ota.ContactId = 0;
+                _ota.ShortMsgId = 0;
                 return;
             }
 
             var c = ddl_Msg.SelectedItem as FastMsg;
             if (c == null)
             {
-                _ota.ContactId = 0;
+                _ota.ShortMsgId = 0;
                 return;
             }
             

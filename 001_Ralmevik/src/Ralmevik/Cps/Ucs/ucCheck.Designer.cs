@@ -45,9 +45,9 @@ namespace Ralmevik.Cps.Ucs
             this.lbl_Helper.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_Helper.ForeColor = System.Drawing.SystemColors.ControlDark;
-            this.lbl_Helper.Location = new System.Drawing.Point(230, 0);
+            this.lbl_Helper.Location = new System.Drawing.Point(260, 0);
             this.lbl_Helper.Name = "lbl_Helper";
-            this.lbl_Helper.Size = new System.Drawing.Size(135, 30);
+            this.lbl_Helper.Size = new System.Drawing.Size(105, 30);
             this.lbl_Helper.TabIndex = 2;
             this.lbl_Helper.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -56,8 +56,8 @@ namespace Ralmevik.Cps.Ucs
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.lbl_Helper);
             this.Controls.Add(this.checkBox1);
+            this.Controls.Add(this.lbl_Helper);
             this.Controls.Add(this.lbl_Title);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

@@ -32,6 +32,8 @@ namespace Ralmevik.Cps.Ucs
             // 
             // comboBox1
             // 
+            this.comboBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox1.FormattingEnabled = true;
             this.comboBox1.Location = new System.Drawing.Point(147, 3);
@@ -41,8 +43,7 @@ namespace Ralmevik.Cps.Ucs
             // 
             // lbl_Helper
             // 
-            this.lbl_Helper.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lbl_Helper.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_Helper.ForeColor = System.Drawing.SystemColors.ControlDark;
             this.lbl_Helper.Location = new System.Drawing.Point(313, 0);
             this.lbl_Helper.Name = "lbl_Helper";

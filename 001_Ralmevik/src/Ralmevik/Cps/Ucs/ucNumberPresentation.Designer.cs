@@ -25,7 +25,7 @@ namespace Ralmevik.Cps.Ucs
             // 
             this.lbl_Title.Location = new System.Drawing.Point(3, 0);
             this.lbl_Title.Name = "lbl_Title";
-            this.lbl_Title.Size = new System.Drawing.Size(100, 30);
+            this.lbl_Title.Size = new System.Drawing.Size(90, 30);
             this.lbl_Title.TabIndex = 0;
             this.lbl_Title.Text = "Title";
             this.lbl_Title.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -33,20 +33,20 @@ namespace Ralmevik.Cps.Ucs
             // 
             // numericUpDown1
             // 
-            this.numericUpDown1.Location = new System.Drawing.Point(109, 3);
+            this.numericUpDown1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.numericUpDown1.Location = new System.Drawing.Point(96, 3);
             this.numericUpDown1.Name = "numericUpDown1";
-            this.numericUpDown1.Size = new System.Drawing.Size(120, 23);
+            this.numericUpDown1.Size = new System.Drawing.Size(145, 23);
             this.numericUpDown1.TabIndex = 1;
-            this.numericUpDown1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lbl_Helper
             // 
-            this.lbl_Helper.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lbl_Helper.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_Helper.ForeColor = System.Drawing.SystemColors.ControlDark;
-            this.lbl_Helper.Location = new System.Drawing.Point(235, 0);
+            this.lbl_Helper.Location = new System.Drawing.Point(245, 0);
             this.lbl_Helper.Name = "lbl_Helper";
-            this.lbl_Helper.Size = new System.Drawing.Size(130, 30);
+            this.lbl_Helper.Size = new System.Drawing.Size(95, 30);
             this.lbl_Helper.TabIndex = 2;
             this.lbl_Helper.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -61,7 +61,7 @@ namespace Ralmevik.Cps.Ucs
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "ucNumberPresentation";
-            this.Size = new System.Drawing.Size(365, 30);
+            this.Size = new System.Drawing.Size(340, 30);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
             this.ResumeLayout(false);
 
