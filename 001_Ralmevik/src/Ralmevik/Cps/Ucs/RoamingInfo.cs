@@ -10,14 +10,14 @@ namespace Ralmevik.Cps.Ucs
         /// </summary>
         public static readonly List<RoamingInfo> DiAllItem = new List<RoamingInfo> {
             new RoamingInfo{ Value = 0 , TextToken = "DiChannel.None", Text = "无"} ,
-            new RoamingInfo{ Value = 1 , TextToken = "DiChannel.Roaming.1", Text = "漫游1"} ,
-            new RoamingInfo{ Value = 2 , TextToken = "DiChannel.Roaming.2", Text = "漫游2"} ,
-            new RoamingInfo{ Value = 3 , TextToken = "DiChannel.Roaming.3", Text = "漫游3"} ,
-            new RoamingInfo{ Value = 4 , TextToken = "DiChannel.Roaming.4", Text = "漫游4"} ,
-            new RoamingInfo{ Value = 5 , TextToken = "DiChannel.Roaming.5", Text = "漫游5"} ,
-            new RoamingInfo{ Value = 6 , TextToken = "DiChannel.Roaming.6", Text = "漫游6"} ,
-            new RoamingInfo{ Value = 7 , TextToken = "DiChannel.Roaming.7", Text = "漫游7"} ,
-            new RoamingInfo{ Value = 8 , TextToken = "DiChannel.Roaming.8", Text = "漫游8"}
+            new RoamingInfo{ Value = 1 , TextToken = "DiChannel.Roaming.1", Text = "漫游列表1"} ,
+            new RoamingInfo{ Value = 2 , TextToken = "DiChannel.Roaming.2", Text = "漫游列表2"} ,
+            new RoamingInfo{ Value = 3 , TextToken = "DiChannel.Roaming.3", Text = "漫游列表3"} ,
+            new RoamingInfo{ Value = 4 , TextToken = "DiChannel.Roaming.4", Text = "漫游列表4"} ,
+            new RoamingInfo{ Value = 5 , TextToken = "DiChannel.Roaming.5", Text = "漫游列表5"} ,
+            new RoamingInfo{ Value = 6 , TextToken = "DiChannel.Roaming.6", Text = "漫游列表6"} ,
+            new RoamingInfo{ Value = 7 , TextToken = "DiChannel.Roaming.7", Text = "漫游列表7"} ,
+            new RoamingInfo{ Value = 8 , TextToken = "DiChannel.Roaming.8", Text = "漫游列表8"}
         };
 
         public static void ChangeLanguages(I18n lang)
