@@ -51,7 +51,10 @@ namespace Ralmevik.Tests.Ucs
             return (T)root;
         }
 
-        /// <summary>Runs the action, closing each message box it opens; gives their titles.</summary>
+        /// <summary>
+        /// Runs the action, closing each message box it opens (under Mono a MessageBoxForm in
+        /// Application.OpenForms, run by the box's own modal loop); gives their titles.
+        /// </summary>
         public static List<string> Answering(Action action)
         {
             var titles = new List<string>();
