@@ -7,8 +7,8 @@ namespace CPS
             this.Freq = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.ComboBox1.SelectedItem);
             this.Num_of_cycles = this.TextBox2.Text;
             this.append = "";
-            // Only the four listed units match. With no unit selected, no case runs, so Result
-            // keeps its value from the previous click.
+            // Only the four listed units match. With no unit selected, the box keeps the previous
+            // result.
             switch (this.Freq ?? "")
             {
                 case "Hz":
@@ -37,6 +37,8 @@ namespace CPS
                     this.Ccps = new decimal(this.Cps);
                     this.Result = new decimal(System.Convert.ToDouble(this.Ccps) * Microsoft.VisualBasic.Conversion.Val(this.TextBox2.Text));
                     break;
+                default:
+                    return;
             }
             // The thresholds pick the largest unit that gives a value of at least 1. For example,
             // 8 MHz and 1000 cycles give 1.25e-4 s, which is shown as 125 μS.

@@ -1,10 +1,11 @@
-using CPS_A6.Common;
+using Ralmevik.Cps.Data;
+using Ralmevik.Cps.DTO;
 
 namespace CPS_A6.Data
 {
-    public class DataApp
+    public partial class DataApp
     {
-        public DatZoneInfo[] dataZoneInfor = null;
+        public ModuleDataZone[] dataZoneInfor = null;
         public DatPbookInfo[] dataPbookInfor = null;
         public DatRxGrpInfo[] dataRxGrpInfor = null;
         public DatMsgInfo[] dataMsgInfo = null;
@@ -19,9 +20,9 @@ namespace CPS_A6.Data
         public DatDtmfSysInfo[] dataDtmfSysInfor = null;
         public DatDtmfDecInfo[] dataDtmfDecInfor = null;
         public DatSignInfo dataSignInfor = null;
-        public DatDmrSet dataDmrSet = null;
-        public DatPushTalk[] dataPushTalk = null;
-        public DatRoamingInfo[] dataRoaming = null;
+        public ModuleDataDmrSetting dataDmrSet = null;
+        public OneTouchAccesInfo[] dataPushTalk = null;
+        public RoamingListInfo[] dataRoaming = null;
 
         public DataApp()
         {
@@ -33,12 +34,12 @@ namespace CPS_A6.Data
                 new DatKeySetInfo(), new DatKeySetInfo()
 
             };
-            dataDmrSet = new DatDmrSet();
-            DatZoneInfo.ZoneTotal = 0;
-            DatZoneInfo[] zones = new DatZoneInfo[250];
+            dataDmrSet = new ModuleDataDmrSetting();
+            ModuleDataZone.ZoneTotal = 0;
+            ModuleDataZone[] zones = new ModuleDataZone[250];
             for (int i = 0; i < zones.Length; i++)
             {
-                zones[i] = new DatZoneInfo();
+                zones[i] = new ModuleDataZone();
             }
             dataZoneInfor = zones;
             DatPbookInfo.PbTotal = 0;
@@ -106,16 +107,16 @@ namespace CPS_A6.Data
                 channels[i] = new DatChannelInfo();
             }
             dataChnInfor = channels;
-            dataPushTalk = new DatPushTalk[]
+            dataPushTalk = new OneTouchAccesInfo[]
             {
-                new DatPushTalk(), new DatPushTalk(), new DatPushTalk(),
-                new DatPushTalk(), new DatPushTalk(), new DatPushTalk()
+                new OneTouchAccesInfo(), new OneTouchAccesInfo(), new OneTouchAccesInfo(),
+                new OneTouchAccesInfo(), new OneTouchAccesInfo(), new OneTouchAccesInfo()
             };
-            dataRoaming = new DatRoamingInfo[]
+            dataRoaming = new RoamingListInfo[]
             {
-                new DatRoamingInfo(), new DatRoamingInfo(), new DatRoamingInfo(),
-                new DatRoamingInfo(), new DatRoamingInfo(), new DatRoamingInfo(),
-                new DatRoamingInfo(), new DatRoamingInfo()
+                new RoamingListInfo(), new RoamingListInfo(), new RoamingListInfo(),
+                new RoamingListInfo(), new RoamingListInfo(), new RoamingListInfo(),
+                new RoamingListInfo(), new RoamingListInfo()
             };
         }
     }

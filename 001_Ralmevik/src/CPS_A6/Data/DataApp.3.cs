@@ -7,7 +7,7 @@ namespace CPS_A6.Data
     /*
     * 功能：公共处理数据及字符串
     */
-    public class DataApp
+    public partial class DataApp
     {
 
         /*
