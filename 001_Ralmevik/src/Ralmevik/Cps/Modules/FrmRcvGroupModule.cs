@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Ralmevik.Cps.Comm;
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.DTO;
 using Ralmevik.Cps.Helpers;
-using Ralmevik.Cps.JsonModels;
 using Ralmevik.Cps.Pages;
-using SharpConfig;
 
 namespace Ralmevik.Cps.Modules
 {
@@ -151,9 +148,11 @@ namespace Ralmevik.Cps.Modules
             // Only group-call contacts are listed; each row's check mirrors whether its Idx is
             // already in the group's IndexOfPhoneList.
             var mct = _m.CpsFile.Data.Ct;
-            // Returning here skips EndUpdate, leaving lv_Channels inside BeginUpdate.
             if (mct == null)
+            {
+                lv_Channels.EndUpdate();
                 return;
+            }
             mct.L.Where(a => a.Type == PCallInfoType.GroupCall).ToList().ForEach(c =>
             {
                 var lvi = new ListViewItem(new[] {null, c.Name, Lang.GetString(c.Type.ToString())})

@@ -2,7 +2,6 @@ using System;
 
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Data;
-using Ralmevik.Cps.Entities;
 using Ralmevik.Cps.Parser;
 
 namespace Ralmevik.Cps.Modules

@@ -160,7 +160,8 @@ namespace Ralmevik.Cps.Modules
             data.EncDec.RemoMonitorEnc = cb_RemoMonitorEnc.ValueOn;
             data.EncDec.RemoMonitorDec = cb_RemoMonitorDec.ValueOn;
             var msg = uc_MsgTransfFormat.Value as MsgTransfFormatInfo;
-            data.MsgTransfFormat = msg.Msg;
+            if (msg != null)
+                data.MsgTransfFormat = msg.Msg;
 
         }
         /// <summary>

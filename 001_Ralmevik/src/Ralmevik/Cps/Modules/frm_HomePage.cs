@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Data;
-using Ralmevik.Cps.Entities;
 using Ralmevik.Cps.Pages;
 using Ralmevik.Cps.Parser;
 

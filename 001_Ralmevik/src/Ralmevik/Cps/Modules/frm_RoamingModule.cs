@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Ralmevik.Cps.Data;
 using Ralmevik.Cps.Pages;
-using Ralmevik.Cps.Comm;
 using Ralmevik.Cps.Helpers;
 using Ralmevik.Cps.DTO;
 
@@ -85,7 +84,7 @@ namespace Ralmevik.Cps.Modules
                     list.ForEach(d => lv_Scanlists.Items.Add(new ListViewItem(new string[] { (d.Index + 1).ToString(), d.Name }) { Tag = d }));
             }
             lv_Scanlists.EndUpdate();
-            if (idx > 0 && lv_Scanlists.Items.Count > idx) {
+            if (idx >= 0 && lv_Scanlists.Items.Count > idx) {
                 lv_Scanlists.Items[idx].Selected = true;
                  txt_WaitTime.Text = _m.MData.List[idx].WaitTime.ToString();
             }  
@@ -118,7 +117,7 @@ namespace Ralmevik.Cps.Modules
   
             // Only channels that are Available and have Type 3 can be roaming members.
             var chs = _m.CpsFile.Data.Get<ModuleDataChannel>(DataType.Channel)?.ChannelList.FindAll(a => a.Available && a.Type == 3);
-            if (chs == null) return;
+            if (chs == null) { lv_Channels.EndUpdate(); return; }
 
             for (int i = 0; i < chs.Count; i++) 
             {
@@ -275,7 +274,7 @@ namespace Ralmevik.Cps.Modules
 
             // Outside RCA, every list name is rebuilt as the localized prefix plus the 1-based
             // index, e.g. index 0 becomes prefix + "1".
-            if (!Settings.IsRCA)
+            if (!Settings.IsRCA && _m.MData != null)
             {
                 for (int i = 0; i < _m.MData.List.Count; i++)
                 {

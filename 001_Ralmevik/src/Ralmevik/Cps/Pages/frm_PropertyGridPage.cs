@@ -1,0 +1,55 @@
+using System;
+using System.Windows.Forms;
+
+using Ralmevik.Cps.Core;
+
+namespace Ralmevik.Cps.Pages
+{
+    /// <summary>
+    /// The page of a module that has no layout of its own: its data object in a docked
+    /// PropertyGrid, which writes each edit straight into the object.
+    /// </summary>
+    public class frm_PropertyGridPage : frm_PageBase
+    {
+        private readonly Func<object> _dataObject;
+
+        protected PropertyGrid grid;
+
+        /// <param name="dataObject">Reads the module's current data object.</param>
+        public frm_PropertyGridPage(IModule module, Func<object> dataObject) : base(module)
+        {
+            _dataObject = dataObject;
+            InitializeComponent();
+            grid.SelectedObject = _dataObject();
+        }
+
+        protected override void Module_DataObjectChanged(object sender, EventArgs e)
+        {
+            grid.SelectedObject = _dataObject();
+        }
+
+        private void InitializeComponent()
+        {
+            this.grid = new System.Windows.Forms.PropertyGrid();
+            this.SuspendLayout();
+            // 
+            // grid
+            // 
+            this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grid.Name = "grid";
+            this.grid.PropertySort = System.Windows.Forms.PropertySort.NoSort;
+            this.grid.TabIndex = 0;
+            this.grid.ToolbarVisible = false;
+            // 
+            // frm_PropertyGridPage
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(843, 521);
+            this.Controls.Add(this.grid);
+            this.Name = "frm_PropertyGridPage";
+            this.ResumeLayout(false);
+        }
+    }
+}
