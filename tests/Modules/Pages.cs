@@ -63,7 +63,7 @@ namespace Ralmevik.Tests.Modules
             return (T)page.Controls.Find(name, true).Single();
         }
 
-        public static void Click(this Control page, string toolStrip, string button)
+        public static void ClickTool(this Control page, string toolStrip, string button)
         {
             page.Find<ToolStrip>(toolStrip).Items[button].PerformClick();
         }

@@ -23,8 +23,8 @@ namespace Ralmevik.Tests.Modules
             var page = Pages.Show<FrmRcvGroupModule>(module, out host);
             try
             {
-                page.Click("toolStrip1", "btn_Create");
-                page.Click("toolStrip1", "btn_Create");
+                page.ClickTool("toolStrip1", "btn_Create");
+                page.ClickTool("toolStrip1", "btn_Create");
                 var lists = page.Find<ListView>("lv_lists");
                 Assert.Equal(2, lists.Items.Count);
 
@@ -41,7 +41,7 @@ namespace Ralmevik.Tests.Modules
                 Assert.Equal("North", module.Data.List[0].Name);
 
                 Pages.Answer(DialogResult.Yes);
-                page.Click("toolStrip1", "mm_Del");
+                page.ClickTool("toolStrip1", "mm_Del");
                 Assert.Equal("North", module.Data.List.Single().Name);
                 Assert.Single(lists.Items);
             }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 using Ralmevik.Cps.Core;
@@ -20,12 +22,28 @@ namespace Ralmevik.Cps.Pages
         {
             _dataObject = dataObject;
             InitializeComponent();
-            grid.SelectedObject = _dataObject();
+            ShowData();
         }
 
         protected override void Module_DataObjectChanged(object sender, EventArgs e)
         {
-            grid.SelectedObject = _dataObject();
+            ShowData();
+        }
+
+        private void ShowData()
+        {
+            object data = _dataObject();
+            // A record inside the data object (e.g. the encryption block's EncryptInfo) opens in
+            // place; lists open in the grid's collection editor.
+            if (data != null)
+            {
+                foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(data))
+                {
+                    if (p.PropertyType.IsClass && p.PropertyType != typeof(string) && !typeof(IEnumerable).IsAssignableFrom(p.PropertyType))
+                        TypeDescriptor.AddAttributes(p.PropertyType, new TypeConverterAttribute(typeof(ExpandableObjectConverter)));
+                }
+            }
+            grid.SelectedObject = data;
         }
 
         private void InitializeComponent()
