@@ -57,7 +57,8 @@ namespace Ralmevik.Tests.Modules
         {
             var file = Pages.NewFile();
             file.Data.Roaming = null;
-            Assert.NotNull(Pages.Module<RoamingModule>(file, 17, "RoamingModule").ModulePanel);
+            using (var empty = Pages.Module<RoamingModule>(file, 17, "RoamingModule"))
+                Assert.NotNull(empty.ModulePanel);
 
             file = Pages.NewFile();
             file.Data.Roaming.Create();

@@ -15,7 +15,7 @@ namespace Ralmevik.Cps.Pages
     {
         private readonly Func<object> _dataObject;
 
-        protected PropertyGrid grid;
+        private PropertyGrid grid;
 
         /// <param name="dataObject">Reads the module's current data object.</param>
         public frm_PropertyGridPage(IModule module, Func<object> dataObject) : base(module)
