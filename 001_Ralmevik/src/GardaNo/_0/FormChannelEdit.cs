@@ -233,10 +233,11 @@ namespace GardaNo._0
             if (isRightLengthForFrequence)
             {
                 //判断频率是否在范围内
-                double orgFreq = double.Parse(temp.Text);
-                // The allowed range is 400 to 480 MHz, both ends included. On failure the field
-                // goes back to the value stored in applicationData, not to the unsaved buffer.
-                if (orgFreq > MaxFreq || orgFreq < MinFreq)
+                double orgFreq;
+                // The allowed range is 400 to 480 MHz, both ends included; a text that is no number,
+                // such as ".", is refused the same way. On failure the field goes back to the value
+                // stored in applicationData, not to the unsaved buffer.
+                if (!double.TryParse(temp.Text, out orgFreq) || orgFreq > MaxFreq || orgFreq < MinFreq)
                 {
                     if (lang == "Chinese")
                     {
@@ -388,9 +389,8 @@ namespace GardaNo._0
                 double DcsOrCts = 0;
                 int iLength = str.Length;
                 // A code that is not in the list is accepted as a DCS code when it has the form
-                // "D", three digits 0–7, then "I" or "N", for example "D023N". Characters after
-                // the fifth are kept as typed.
-                if (iLength > 0 && str[0] == 'D' && iLength >= 5)
+                // "D", three digits 0–7, then "I" or "N", for example "D023N", and nothing after.
+                if (iLength > 0 && str[0] == 'D' && iLength == 5)
                 {
                     if (str[1] >= '0' && str[1] <= '7')
                     {

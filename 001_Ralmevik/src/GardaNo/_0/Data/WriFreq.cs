@@ -354,13 +354,13 @@ namespace GardaNo._0.Data
                             if (sp.BytesToRead >= 10 && flag)
                             {
                                 sp.Read(bufForReceiveData, 0, 10);
+                                flag = false;
 
                                 // A read reply is 10 bytes: byte 0, eight data bytes at 1..8, and
                                 // their XOR at byte 9. If the checksum fails, the block is not
                                 // decoded, but the address still advances below.
                                 if (xorChecksum(bufForReceiveData, 1, 8) == bufForReceiveData[9])
                                 {
-                                    flag = false;
                                     if (eepAddr <= 0xFF)
                                     {
                                         for (int index = 0; index < 8; index++)
@@ -380,10 +380,10 @@ namespace GardaNo._0.Data
                                         }
                                         else
                                         {
-                                            // A first byte of 0xFF marks an unprogrammed block.
-                                            // Decoding is skipped, so the channel keeps the
+                                            // A top RX frequency byte of 0xFF marks an unprogrammed
+                                            // block. Decoding is skipped, so the channel keeps the
                                             // defaults from the new DataApplication.
-                                            if (pSendData[0] != 0xFF)
+                                            if (pSendData[3] != 0xFF)
                                                 getFreqImf_HexToStr(numOfChannel, pSendData);
                                         }
                                     }
@@ -405,8 +405,7 @@ namespace GardaNo._0.Data
                                         }
                                         else if (eepAddr == 0x0190)
                                         {
-                                            if (pSendData[0] != 0xFF)
-                                                explainSystemData3(pSendData);
+                                            explainSystemData3(pSendData);
                                         }
                                         else if (eepAddr == 0x0198)
                                         {
@@ -1645,9 +1644,8 @@ namespace GardaNo._0.Data
         }
 
         /// <summary>
-        /// One code per byte with no length prefix, 0xFF padded to 16 bytes. Non-digits are mapped
-        /// as character minus 55, so 'A'..'D' become 10..13. '*' and '#' do not come out as 14 and
-        /// 15 here.
+        /// One code per byte with no length prefix, 0xFF padded to 16 bytes. Other characters
+        /// take their index in TABLE_DTMF_WORD, so 'A'..'D' become 10..13, '*' 14 and '#' 15.
         /// </summary>
         private byte[] setAutoDialStorage(string str)
         {
@@ -1662,7 +1660,7 @@ namespace GardaNo._0.Data
                 }
                 else
                 {
-                    hexBuf[index] = (byte)(tmpBuf[index] - 55);
+                    hexBuf[index] = (byte)Array.IndexOf(TABLE_DTMF_WORD, str[index]);
                 }
             }
             return hexBuf;
