@@ -7,6 +7,7 @@ using CPS_5RH;
 using Ralmevik.Cps;
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Modules;
+using Ralmevik.Tests.Ucs;
 using Xunit;
 
 namespace Ralmevik.Tests.Main
@@ -44,7 +45,10 @@ namespace Ralmevik.Tests.Main
         {
             var module = Modules.Items.Cast<ModuleBase>().First(m => m.Name == "RoamingModule");
             Modules.SelectedItem = module;
-            Assert.Same(module.ModulePanel, Page.Controls[0]);
+            var page = (Control)module.ModulePanel;
+            Assert.Same(Page, page.Parent);
+            Assert.True(page.Visible);
+            Assert.All(Page.Controls.Cast<Control>().Where(c => c != page), c => Assert.False(c.Visible));
         }
 
         [Fact]
@@ -67,21 +71,10 @@ namespace Ralmevik.Tests.Main
             string path = Path.GetTempFileName();
             File.WriteAllText(path, "{ \"Data\": [ broken");
             var open = App.Instance.CurrentFile;
-            string shown = null;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != _form);
-                if (box == null) return;
-                shown = box.Text;
-                timer.Stop();
-                box.Close();
-            };
-            timer.Start();
 
-            Assert.False(_form.OpenFile(path));
+            var titles = UcsHost.Answering(() => Assert.False(_form.OpenFile(path)));
             Assert.Same(open, App.Instance.CurrentFile);
-            Assert.Equal(new I18n(Settings.Lang).GetString("G.Error"), shown);
+            Assert.Equal(new[] { new I18n(Settings.Lang).GetString("G.Error") }, titles);
             File.Delete(path);
         }
 

@@ -26,7 +26,7 @@ namespace CPS_5RH
 
         private List<ModuleBase> _modules = new List<ModuleBase>();
 
-        private readonly ListBox lst_Modules = new ListBox { Name = "lst_Modules", Dock = DockStyle.Left, Width = 200, IntegralHeight = false };
+        private readonly ListBox lst_Modules = new ListBox { Name = "lst_Modules", Dock = DockStyle.Left, Width = 200, IntegralHeight = false, DisplayMember = "Caption" };
 
         private readonly Panel pnl_Page = new Panel { Name = "pnl_Page", Dock = DockStyle.Fill };
 
@@ -51,7 +51,6 @@ namespace CPS_5RH
             menu.Items.AddRange(new ToolStripItem[] { file, lang });
 
             lst_Modules.SelectedIndexChanged += (s, e) => ShowModule(lst_Modules.SelectedItem as ModuleBase);
-            lst_Modules.Format += (s, e) => e.Value = ((ModuleBase)e.ListItem).Caption;
             Controls.Add(pnl_Page);
             Controls.Add(lst_Modules);
             Controls.Add(menu);
@@ -114,18 +113,29 @@ namespace CPS_5RH
         public void ChangeLanguage(string name)
         {
             _service.I18N.Load(name);
-            _modules.ForEach(m => m.ChangeLanguage(_service.I18N));
-            lst_Modules.DataSource = null;
-            lst_Modules.DataSource = _modules;
+            foreach (var module in _modules)
+            {
+                // The pages are built anew in the language: under Mono a hidden list view that
+                // changes its column texts loses its header.
+                module.CollectValues();
+                (module.ModulePanel as Control)?.Dispose();
+                module.ChangeLanguage(_service.I18N);
+            }
+            ((CurrencyManager)lst_Modules.BindingContext[_modules]).Refresh();
+            ShowModule(lst_Modules.SelectedItem as ModuleBase);
         }
 
+        /// <summary>Pages stay inside the panel once added and are hidden while another shows.</summary>
         private void ShowModule(ModuleBase module)
         {
-            pnl_Page.Controls.Clear();
             var page = module?.ModulePanel as Control;
+            foreach (Control other in pnl_Page.Controls)
+                if (other != page)
+                    other.Hide();
             if (page == null)
                 return;
-            pnl_Page.Controls.Add(page);
+            if (page.Parent != pnl_Page)
+                pnl_Page.Controls.Add(page);
             page.Show();
         }
     }
