@@ -29,6 +29,7 @@ namespace Ralmevik.NetStream
             _waitEvent = new AutoResetEvent(false);
             _conncectThread = new Thread(Connect);
             _conncectThread.Name = "StreamConnectThread";
+            _conncectThread.IsBackground = true;
             _conncectThread.Start();
         }
 

@@ -207,7 +207,11 @@ namespace Ralmevik.NetStream
 
         public void AddRef()
         {
-            Interlocked.Increment(ref _refCount);
+            // The first user after the last Release starts the dispatcher again.
+            if (Interlocked.Increment(ref _refCount) == 1)
+            {
+                this.Start();
+            }
         }
 
 		/// <summary>

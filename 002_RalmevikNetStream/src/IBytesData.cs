@@ -3,6 +3,19 @@ using System;
 namespace Ralmevik.NetStream
 {
     /// <summary>
+    /// 分块发送的数据
+    /// </summary>
+    public interface IBytesData
+    {
+        byte[] Data { get; }
+
+        /// <summary>
+        /// 每块发送后回调
+        /// </summary>
+        Action<SerialPortProccess> HandleCallBack { get; }
+    }
+
+    /// <summary>
     /// Carries the range of a chunk that has been handled. Success is never set by this
     /// constructor, so it is always false.
     /// </summary>

@@ -381,10 +381,10 @@ namespace Ralmevik.NetStream
 
 
             if (this._stateHandlers != null) {
-                this._stateHandlers.Clear();
+                lock (_stateLock) { this._stateHandlers.Clear(); }
             }
             if (this._acceptPackageHandlers != null) {
-                this._acceptPackageHandlers.Clear();
+                lock (_packageLock) { this._acceptPackageHandlers.Clear(); }
             }
             this._stateHandlers = null;
             this._acceptPackageHandlers = null;

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Threading;
 
 namespace Ralmevik.Tests.Serial
@@ -31,10 +32,15 @@ namespace Ralmevik.Tests.Serial
             }
         }
 
-        /// <summary>Opens the device's end: a read returns what has arrived; Flush sends what was written.</summary>
-        public FileStream OpenPeer()
+        /// <summary>
+        /// Opens the device's end. A serial port rather than a FileStream: Mono's FileStream, read
+        /// and written in turn, writes its read-ahead back out.
+        /// </summary>
+        public SerialPort OpenPeer()
         {
-            return new FileStream(PortB, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            var peer = new SerialPort(PortB) { ReadTimeout = 3000 };
+            peer.Open();
+            return peer;
         }
 
         public void Dispose()
