@@ -43,6 +43,7 @@ namespace Ralmevik.Tests.Main
         [Fact]
         public void ChoosingAModule_ShowsItsPage()
         {
+            _form.Show();
             var module = Modules.Items.Cast<ModuleBase>().First(m => m.Name == "RoamingModule");
             Modules.SelectedItem = module;
             var page = (Control)module.ModulePanel;
