@@ -42,26 +42,12 @@ namespace Ralmevik.Tests.GardaNo
         /// <summary>Types text into a box and leaves it; a message box it raises is counted and closed.</summary>
         void Type(Control box, string text)
         {
-            Timer closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f != parent).ToList())
-                {
-                    messageBoxes++;
-                    open.Close();
-                }
-            };
-            closer.Start();
-            try
+            messageBoxes += MessageBoxes.Answering(() =>
             {
                 box.Text = text;
                 typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(box, new object[] { EventArgs.Empty });
-            }
-            finally
-            {
-                closer.Dispose();
-            }
+            }).Count;
         }
 
         [Theory]

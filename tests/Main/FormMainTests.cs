@@ -7,7 +7,6 @@ using CPS_5RH;
 using Ralmevik.Cps;
 using Ralmevik.Cps.Core;
 using Ralmevik.Cps.Modules;
-using Ralmevik.Tests.Ucs;
 using Xunit;
 
 namespace Ralmevik.Tests.Main
@@ -73,7 +72,7 @@ namespace Ralmevik.Tests.Main
             File.WriteAllText(path, "{ \"Data\": [ broken");
             var open = App.Instance.CurrentFile;
 
-            var titles = UcsHost.Answering(() => Assert.False(_form.OpenFile(path)));
+            var titles = MessageBoxes.Answering(() => Assert.False(_form.OpenFile(path)));
             Assert.Same(open, App.Instance.CurrentFile);
             Assert.Equal(new[] { new I18n(Settings.Lang).GetString("G.Error") }, titles);
             File.Delete(path);

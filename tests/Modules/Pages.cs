@@ -67,19 +67,5 @@ namespace Ralmevik.Tests.Modules
         {
             page.Find<ToolStrip>(toolStrip).Items[button].PerformClick();
         }
-
-        /// <summary>Answers the next message box with the button's result.</summary>
-        public static void Answer(DialogResult result)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null) return;
-                timer.Dispose();
-                box.DialogResult = result;
-            };
-            timer.Start();
-        }
     }
 }

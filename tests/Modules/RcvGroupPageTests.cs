@@ -40,8 +40,7 @@ namespace Ralmevik.Tests.Modules
                 lists.Items[1].Selected = true;
                 Assert.Equal("North", module.Data.List[0].Name);
 
-                Pages.Answer(DialogResult.Yes);
-                page.ClickTool("toolStrip1", "mm_Del");
+                MessageBoxes.Answering(() => page.ClickTool("toolStrip1", "mm_Del"), DialogResult.Yes);
                 Assert.Equal("North", module.Data.List.Single().Name);
                 Assert.Single(lists.Items);
             }

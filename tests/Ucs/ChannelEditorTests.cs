@@ -5,6 +5,7 @@ using Ralmevik.Cps.DTO;
 using Ralmevik.Cps.Ucs;
 using Xunit;
 using static Ralmevik.Tests.Ucs.UcsHost;
+using static Ralmevik.Tests.MessageBoxes;
 
 namespace Ralmevik.Tests.Ucs
 {

@@ -9,21 +9,16 @@ namespace Ralmevik.Tests.Ucs
 {
     /// <summary>
     /// Opens a codeplug as the program does (App.Instance), shows a control in a form, reaches
-    /// the boxes inside it by name, and answers the message boxes it opens.
+    /// the boxes inside it by name.
     /// </summary>
     public class UcsHost : IDisposable
     {
-        private class Service : IModuleService
-        {
-            public I18n I18N { get; } = new I18n("zh");
-        }
-
         private readonly Form _form = new Form { Width = 800, Height = 650 };
 
         public UcsHost(DataLayout data)
         {
             Settings.Load();
-            App.Instance.ModuleService = new Service();
+            App.Instance.ModuleService = new ModuleService { I18N = new I18n("zh") };
             App.Instance.CurrentFile = data == null ? null : new CpsFile { Data = data };
         }
 
@@ -49,32 +44,6 @@ namespace Ralmevik.Tests.Ucs
             foreach (var name in path)
                 root = root.Controls.Find(name, true)[0];
             return (T)root;
-        }
-
-        /// <summary>
-        /// Runs the action, closing each message box it opens (under Mono a MessageBoxForm in
-        /// Application.OpenForms, run by the box's own modal loop); gives their titles.
-        /// </summary>
-        public static List<string> Answering(Action action)
-        {
-            var titles = new List<string>();
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.GetType().Name != "MessageBoxForm")
-                            continue;
-                        titles.Add(f.Text);
-                        f.Close();
-                        break;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return titles;
         }
 
         public void Dispose()
