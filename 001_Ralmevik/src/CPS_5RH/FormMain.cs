@@ -113,14 +113,12 @@ namespace CPS_5RH
         public void ChangeLanguage(string name)
         {
             _service.I18N.Load(name);
-            foreach (var module in _modules)
-            {
-                // The pages are built anew in the language: under Mono a hidden list view that
-                // changes its column texts loses its header.
-                module.CollectValues();
-                (module.ModulePanel as Control)?.Dispose();
-                module.ChangeLanguage(_service.I18N);
-            }
+            // The pages shown so far are built anew in the language: under Mono a list view that
+            // was shown loses its header when it changes its column texts while hidden.
+            _modules.ForEach(m => m.CollectValues());
+            foreach (Control page in pnl_Page.Controls.Cast<Control>().ToList())
+                page.Dispose();
+            _modules.ForEach(m => m.ChangeLanguage(_service.I18N));
             ((CurrencyManager)lst_Modules.BindingContext[_modules]).Refresh();
             ShowModule(lst_Modules.SelectedItem as ModuleBase);
         }
