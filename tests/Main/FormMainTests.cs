@@ -81,8 +81,17 @@ namespace Ralmevik.Tests.Main
         [Fact]
         public void SwitchingTheLanguage_RelabelsTheCaptions()
         {
+            _form.Show();
+            var chosen = Modules.Items.Cast<ModuleBase>().First(m => m.Name == "ChannelModule");
+            Modules.SelectedItem = chosen;
             _form.ChangeLanguage("en");
             AssertCaptions("en");
+            Assert.Same(chosen, Modules.SelectedItem);
+            Assert.True(((Control)chosen.ModulePanel).Visible);
+            var home = (Control)Modules.Items.Cast<ModuleBase>().First(m => m.Name == "HomeModule").ModulePanel;
+            // Mono's browser keeps no address, so the page's home file is checked to ship instead.
+            Assert.Equal(DockStyle.Fill, home.Controls.OfType<WebBrowser>().Single().Dock);
+            Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "home", "en-index.html")));
             _form.ChangeLanguage("zh");
             AssertCaptions("zh");
         }

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Ralmevik.Cps.Core;
 using Ralmevik.Cps.DTO;
 using Ralmevik.Cps.Modules;
 using Ralmevik.Cps.Ucs;
@@ -19,6 +20,7 @@ namespace Ralmevik.Tests.Modules
             var entries = file.Data.PushToCall.List;
             entries.Add(new OneTouchAccesInfo { Index = 1, ContactId = 1 });
             entries.Add(new OneTouchAccesInfo { Index = 2, ContactId = 1 });
+            App.Instance.ModuleService.I18N.Load("en");
             Form host;
             var page = Pages.Show<frm_OneKeyCall>(Pages.Module<OneKeyCallModule>(file, 14, "OneKeyCallModule"), out host);
             using (host)
@@ -26,6 +28,8 @@ namespace Ralmevik.Tests.Modules
                 var boxes = page.Find<FlowLayoutPanel>("pnl_Boxes").Controls.OfType<UcPta>().ToList();
                 Assert.Equal(2, boxes.Count);
                 Assert.Equal("G1", boxes[1].Find<ComboBox>("ddl_Contact").Text);
+                var types = boxes[1].Find<ComboBox>("ddl_Type");
+                Assert.Equal(new[] { "Call", "Message" }, types.Items.Cast<object>().Select(types.GetItemText));
 
                 boxes[1].Find<ComboBox>("ddl_Contact").SelectedIndex = 1;
                 boxes[1].Find<ComboBox>("ddl_Type").SelectedIndex = 1;

@@ -113,6 +113,7 @@ namespace CPS_5RH
         public void ChangeLanguage(string name)
         {
             _service.I18N.Load(name);
+            var chosen = lst_Modules.SelectedItem as ModuleBase;
             // The pages shown so far are built anew in the language: under Mono a list view that
             // was shown loses its header when it changes its column texts while hidden.
             _modules.ForEach(m => m.CollectValues());
@@ -120,7 +121,9 @@ namespace CPS_5RH
                 page.Dispose();
             _modules.ForEach(m => m.ChangeLanguage(_service.I18N));
             ((CurrencyManager)lst_Modules.BindingContext[_modules]).Refresh();
-            ShowModule(lst_Modules.SelectedItem as ModuleBase);
+            // Under Mono the refresh clears the list's selection; the chosen module stays chosen.
+            lst_Modules.SelectedItem = chosen;
+            ShowModule(chosen);
         }
 
         /// <summary>Pages stay inside the panel once added and are hidden while another shows.</summary>

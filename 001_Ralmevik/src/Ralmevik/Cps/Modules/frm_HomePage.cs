@@ -65,6 +65,7 @@ namespace Ralmevik.Cps.Modules
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(843, 521);
+            this.Controls.Add(this.webBrowser1);
             this.Name = "frm_HomePage";
             this.Text = "欢迎主页";
             this.ResumeLayout(false);

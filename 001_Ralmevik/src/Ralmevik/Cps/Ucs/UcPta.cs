@@ -59,6 +59,7 @@ namespace Ralmevik.Cps.Ucs
 
             ddl_Contact.DataSource = contact.L;
             ddl_Msg.DataSource = sms.MsgList;
+            PtaTypes.ForEach(a => a.ChangeLanguage(App.Instance.ModuleService.I18N));
             ddl_Type.DataSource = PtaTypes;
         }
 
