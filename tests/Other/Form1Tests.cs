@@ -7,7 +7,7 @@ namespace Ralmevik.Tests.Other
     public class Form1Tests
     {
         [Fact]
-        public void Calculate_GivesTheTimeInItsUnitAndKeepsTheLastResultWithoutAUnit()
+        public void Calculate_GivesTheTimeInItsUnitAndNoAnswerWithoutAUnitOrAFrequency()
         {
             using (var form = new Form1())
             {
@@ -23,7 +23,15 @@ namespace Ralmevik.Tests.Other
                 ((ComboBox)Find("ComboBox1")).SelectedIndex = -1;
                 Find("TextBox1").Text = "4";
                 ((Button)Find("Button1")).PerformClick();
-                Assert.Equal("125 μS", Find("TextBox3").Text);
+                Assert.Equal("", Find("TextBox3").Text);
+
+                // A blank frequency has no cycle time.
+                ((ComboBox)Find("ComboBox1")).SelectedItem = "MHz";
+                ((Button)Find("Button1")).PerformClick();
+                Assert.Equal("250 μS", Find("TextBox3").Text);
+                Find("TextBox1").Text = "";
+                ((Button)Find("Button1")).PerformClick();
+                Assert.Equal("", Find("TextBox3").Text);
             }
         }
     }

@@ -7,13 +7,17 @@ namespace CPS
             this.Freq = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(this.ComboBox1.SelectedItem);
             this.Num_of_cycles = this.TextBox2.Text;
             this.append = "";
-            // Only the four listed units match. With no unit selected, the box keeps the previous
-            // result.
+            // Val reads only the leading number and gives 0 for blank or non-numeric text; a zero
+            // frequency has no cycle time, so the box is cleared.
+            if (Microsoft.VisualBasic.Conversion.Val(this.TextBox1.Text) == 0.0d)
+            {
+                this.TextBox3.Text = "";
+                return;
+            }
+            // Only the four listed units match. With no unit selected, the box is cleared.
             switch (this.Freq ?? "")
             {
                 case "Hz":
-                    // Val reads only the leading number and gives 0 for blank or non-numeric text.
-                    // A zero frequency makes Cps infinite, and new decimal then throws.
                     this.Freq_val = Microsoft.VisualBasic.Conversion.Val(this.TextBox1.Text);
                     this.Cps = 1.0d / this.Freq_val;
                     this.Ccps = new decimal(this.Cps);
@@ -38,6 +42,7 @@ namespace CPS
                     this.Result = new decimal(System.Convert.ToDouble(this.Ccps) * Microsoft.VisualBasic.Conversion.Val(this.TextBox2.Text));
                     break;
                 default:
+                    this.TextBox3.Text = "";
                     return;
             }
             // The thresholds pick the largest unit that gives a value of at least 1. For example,
@@ -57,12 +62,12 @@ namespace CPS
                 this.Result = decimal.Multiply(this.Result, new decimal(1000000));
                 this.append = " μS";
             }
-            else if (System.Convert.ToDouble(this.Result) >= 1.0e-9d)
+            else
             {
                 this.Result = decimal.Multiply(this.Result, new decimal(1000000000));
                 this.append = " nS";
             }
-            // Values under 1e-9 s skip all branches, so they stay in seconds with no unit suffix.
+            // Values under 1e-9 s are shown in nS too, as a fraction.
             this.TextBox3.Text = Microsoft.VisualBasic.Strings.Format(this.Result, "######.######") + this.append;
         }
     }

@@ -114,6 +114,10 @@ namespace CPS
             {
                 return false;
             }
+            finally
+            {
+                reader.Close();
+            }
             return true;
         }
 

@@ -330,9 +330,9 @@ namespace CPS_5RH.Data
 
             for (int index = 0; index < arrayData.Length; index++)
             {
-                // Any '?' in the encoded bytes is counted as 2. This includes a '?' that was typed
-                // into the string itself.
-                if (arrayData[index] == '?')
+                // A '?' in the encoded bytes stands for a wide char and is counted as 2; a '?' that
+                // was typed into the string itself counts as 1.
+                if (arrayData[index] == '?' && str[index] != '?')
                 {
                     count += 2;
                 }

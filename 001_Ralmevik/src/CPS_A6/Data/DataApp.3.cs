@@ -76,8 +76,9 @@ namespace CPS_A6.Data
             for (int i = 0; i < strByte.Length; i++)
             {
                 // ASCIIEncoding turns every non-ASCII character into '?' (63), which is counted as
-                // two, the same weight StrFormat gives a wide character.
-                if (strByte[i] == 63)
+                // two, the same weight StrFormat gives a wide character. A '?' typed into str counts
+                // as one.
+                if (strByte[i] == 63 && str[i] != '?')
                 {
                     tempLen += 2;
                 }
