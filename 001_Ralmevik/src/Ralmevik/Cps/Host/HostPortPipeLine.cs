@@ -22,13 +22,15 @@ namespace Ralmevik.Cps.Host
 
         private readonly object lockQueueObj = new object();
 
+        private readonly object lockProcessObj = new object();
+
         private bool _stoped = true;
 
         private HostTaskBase _currentTrip;
 
         public static event EventHandler OnConnectStateChanged;
 
-        public bool Connected { get => _serialPort.IsOpen; }
+        public bool Connected { get => _serialPort != null && _serialPort.IsOpen; }
 
         public string PortName { get; private set; }
 
@@ -133,12 +135,12 @@ namespace Ralmevik.Cps.Host
             if (_tripQueue0.Count > 0)
                 lock (lockQueueObj)
                 {
-                    task = _tripQueue0.Dequeue();
+                    task = _tripQueue0.Count > 0 ? _tripQueue0.Dequeue() : null;
                 }
             else if (_tripQueue.Count > 0)
                 lock (lockQueueObj)
                 {
-                    task = _tripQueue.Dequeue();
+                    task = _tripQueue.Count > 0 ? _tripQueue.Dequeue() : null;
                 }
             else
                 return null;
@@ -183,8 +185,11 @@ namespace Ralmevik.Cps.Host
         public void Stop()
         {
             _stoped = true;
-            _tripQueue.Clear();
-            _tripQueue0.Clear();
+            lock (lockQueueObj)
+            {
+                _tripQueue.Clear();
+                _tripQueue0.Clear();
+            }
         }
 
         /// <summary>
@@ -240,8 +245,10 @@ namespace Ralmevik.Cps.Host
 
         public void Start()
         {
-            // Opens only if closed, and discards stale bytes in both buffers so the first task
-            // does not see old data.
+            // A port released by Close is built again. Opens only if closed, and discards stale
+            // bytes in both buffers so the first task does not see old data.
+            if (_serialPort == null)
+                BuildHostPortStream();
             if (!_serialPort.IsOpen)
             {
                 _serialPort.Open();
@@ -252,7 +259,9 @@ namespace Ralmevik.Cps.Host
             // The flag must be cleared before the loop starts, or Process would exit at once.
             _stoped = false;
 
-            ThreadPool.QueueUserWorkItem(o => { this.Process(); });
+            // One loop at a time: a loop still running after Stop goes on, and the new one waits
+            // for it to end.
+            ThreadPool.QueueUserWorkItem(o => { lock (lockProcessObj) this.Process(); });
         }
     }
 }

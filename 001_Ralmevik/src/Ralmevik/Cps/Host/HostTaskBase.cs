@@ -31,10 +31,9 @@ namespace Ralmevik.Cps.Host
         public bool IsBusy { get; set; } = true;
 
         /// <summary>
-        /// The timer is static. The first task constructed creates it, and every later task reuses
-        /// it.
+        /// Each task has its own timer, so a timeout checks and finishes the task that started it.
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         private HOST_RESULT rez = HOST_RESULT.HOST_RESULT_FAIL;
 
@@ -42,8 +41,6 @@ namespace Ralmevik.Cps.Host
         protected HostTaskBase()
         {
             _cnt = 1;
-
-            if (_timer != null) return;
 
             _timer = new System.Timers.Timer();
             // The timer fires once per Start. After 15 s without an OK result, TaskFinished is
@@ -107,6 +104,7 @@ namespace Ralmevik.Cps.Host
             }
             catch (Exception ex)
             {
+                _timer.Stop();
                 ThrowFinished(false);
                 IsBusy = false;
                 return HOST_RESULT.HOST_RESULT_ERROR;

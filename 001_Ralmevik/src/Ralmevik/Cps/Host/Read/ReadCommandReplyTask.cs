@@ -57,6 +57,8 @@ namespace Ralmevik.Cps.Host.Read
             }
             catch (Exception)
             {
+                // A missing or short reply is not accepted, like one without the marker bytes.
+                this.Result = 0x03;
             }
         }
 
@@ -77,7 +79,8 @@ namespace Ralmevik.Cps.Host.Read
             }
             catch (Exception ex)
             {
-                // The exception becomes a FormatException, which the caller's catch then swallows.
+                // The exception becomes a FormatException, which the caller's catch turns into
+                // Result 0x03.
                 throw new FormatException(ex.Message);
             }
         }

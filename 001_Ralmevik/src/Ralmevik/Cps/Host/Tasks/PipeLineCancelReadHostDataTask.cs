@@ -23,20 +23,21 @@ namespace Ralmevik.Cps.Host.Tasks
       
         public override PipeLineTaskResult Execute(PipeLineContext context)
         {
-            // Addresses whose hex form lacks "820" are reported as failed, but execution still
-            // carries on and enqueues the cancel.
+            // Addresses whose hex form lacks "820" are reported as failed, and no cancel is queued.
             if (_commandAddress.ToString("X").Contains("820")==false)
             {
+                Status = PipeLineTaskResult.Failure;
                 ThrowOnFinished(new PipeLineTaskFinishArgs(this, false, "Cps.Task.CancelReadHostTimeout"));
+                return Status;
             }
             _context = context;
 
             var t = new HostCancelPacketTask(_commandAddress);
-            // The outcome arrives asynchronously. Status and Success are set only inside this
-            // handler.
+            // The outcome of the queued cancel arrives asynchronously. Status and Success are then
+            // set inside this handler.
             t.TaskFinished += (s, eve) =>
             {
-                if (t.FinishType == TripFinishType.Success)
+                if (eve.Succees)
                 {
                     Success = true;
                     Status = PipeLineTaskResult.Success;

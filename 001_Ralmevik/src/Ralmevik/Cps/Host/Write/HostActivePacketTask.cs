@@ -35,9 +35,9 @@ namespace Ralmevik.Cps.Host.Write
                 rez = HostIO.Instance.WriteAddressSRAM(serialPort, data, this.CpsCommandAddress, (byte)(0x080 + 0x03));
             }
 
-            // The active write runs even when an earlier step failed, and its result replaces the
-            // earlier one.
-            rez = HostIO.Instance.WriteAddressSRAM(serialPort, preActive, preSAAddress, (byte)0x84);
+            // The active write is skipped after a failure, so the first failing result is returned.
+            if (rez == HOST_RESULT.Success)
+                rez = HostIO.Instance.WriteAddressSRAM(serialPort, preActive, preSAAddress, (byte)0x84);
             return rez;
         }
     }
