@@ -81,7 +81,10 @@ namespace Ralmevik.NetStream
         {
             if (_queue != null)
             {
-                _queue.Clear();
+                lock (_lockObject)
+                {
+                    _queue.Clear();
+                }
             }
         }
 
@@ -92,9 +95,7 @@ namespace Ralmevik.NetStream
         public void Dispose()
         {
             _isExited = true;
-            _lockObject = null;
 
-            // Clear runs without the lock.
             this.Clear();
 
             try
@@ -111,6 +112,7 @@ namespace Ralmevik.NetStream
             catch { }
 
             _conncectThread = null;
+            _waitEvent?.Dispose();
             _waitEvent = null;
         }
     }

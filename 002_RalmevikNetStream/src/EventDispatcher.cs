@@ -324,9 +324,10 @@ namespace Ralmevik.NetStream
 			public void Dispose()
 			{
 				this._isExited = true;
-				_lockObject = null;
-				_queue.Clear();
-				_queue = null;
+				lock (_lockObject)
+				{
+					_queue.Clear();
+				}
                 try
                 {
                     _waitEvent.Set();
@@ -345,6 +346,7 @@ namespace Ralmevik.NetStream
                 }
                 
 				_dispatcherThread = null;
+				_waitEvent.Dispose();
 				_waitEvent = null;
 			}
 		}
