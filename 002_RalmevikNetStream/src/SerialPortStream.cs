@@ -112,10 +112,13 @@ namespace Ralmevik.NetStream
             {
                 // Reads only what is already buffered by the driver; more bytes may arrive in a
                 // later event.
-                Byte[] recBuffer = new byte[this.serialPort.BytesToRead];
-                this.serialPort.Read(recBuffer, 0, recBuffer.Length);
-                //  接收并进行解包。
-                this.ApendToBufferAndParser(recBuffer, 0, recBuffer.Length);
+                lock (this._buffer)
+                {
+                    Byte[] recBuffer = new byte[this.serialPort.BytesToRead];
+                    this.serialPort.Read(recBuffer, 0, recBuffer.Length);
+                    //  接收并进行解包。
+                    this.ApendToBufferAndParser(recBuffer, 0, recBuffer.Length);
+                }
             }
             catch (Exception exp)
             {
@@ -241,7 +244,7 @@ namespace Ralmevik.NetStream
                     int offset = i * SendBytesPerTime;
                     int length = offset + SendBytesPerTime <= bytes.Length ? SendBytesPerTime : bytes.Length - offset;
                     // A failed chunk is skipped and the loop moves on; the progress callback is
-                    // still called with that chunk's range.
+                    // not called with that chunk's range.
                     try
                     {
                         if (!this.serialPort.IsOpen)
@@ -256,6 +259,7 @@ namespace Ralmevik.NetStream
                     {
                         string str = exp.Message;
                         // 不能向外抛出，会导致中断发送
+                        continue;
                     }
                    
                     if (data.HandleCallBack != null)

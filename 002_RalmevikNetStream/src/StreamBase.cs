@@ -263,7 +263,10 @@ namespace Ralmevik.NetStream
 
         protected void ResetBuffer()
         {
-            this._buffer.Clear();
+            lock (this._buffer)
+            {
+                this._buffer.Clear();
+            }
         }
 
         #region Event Dispatcher
@@ -379,6 +382,10 @@ namespace Ralmevik.NetStream
                 this.DisConnect();
             }
 
+            // A second Dispose must not release the shared dispatchers again.
+            if (this._stateHandlers == null) {
+                return;
+            }
 
             if (this._stateHandlers != null) {
                 lock (_stateLock) { this._stateHandlers.Clear(); }
@@ -400,6 +407,7 @@ namespace Ralmevik.NetStream
             if (StatusChangedEventDispatcher != null) {
                  StatusChangedEventDispatcher.Release();
             }
+            GC.SuppressFinalize(this);
         }
         #region tracer
         public ITrace Tracer { get; set; }

@@ -148,5 +148,53 @@ namespace Ralmevik.Tests.NetStream
                 Assert.Equal(StreamConnectState.UnConnect, e.ConnectState);
             }
         }
+
+        [Fact]
+        public void ChunkWriteThatFailsIsNotReportedAsSent()
+        {
+            using (var link = new Link())
+            {
+                link.Stream.Connect();
+                link.NextState();
+                // Nobody reads the other end, so the one big chunk cannot go out within the timeout.
+                link.Stream.serialPort.WriteTimeout = 100;
+                link.Stream.SendBytesPerTime = 1 << 20;
+                int reported = 0;
+                link.Stream.Send(new BytesDataDefault(new byte[1 << 20], p => reported += p.Value2));
+                Assert.Equal(0, reported);
+            }
+        }
+
+        sealed class TraceLog : ITrace
+        {
+            public readonly ConcurrentQueue<string> Lines = new ConcurrentQueue<string>();
+            public bool Enable { get { return true; } }
+            public void Trace(string type, string msg) { Lines.Enqueue(type); }
+        }
+
+        [Fact]
+        public void DisposedStreamStaysDisposed()
+        {
+            var log = new TraceLog();
+            // Made and disposed on a thread of its own, so that no stack keeps it from collection.
+            var t = new Thread(() =>
+            {
+                var stream = new SerialPortStream(new FrameParser(), "/dev/no-such-port", 9600, "None", 8, 1) { Tracer = log };
+                stream.Dispose();
+                stream.Dispose();
+            });
+            t.Start();
+            t.Join();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            // Collected after Dispose, it raises no disconnect of its own.
+            Assert.Empty(log.Lines);
+            // Disposed twice, it did not stop the event dispatchers that later streams share.
+            using (var link = new Link())
+            {
+                link.Stream.Connect();
+                Assert.Equal(StreamEventType.ConnectSuccessEvent, link.NextState().EventType);
+            }
+        }
     }
 }
