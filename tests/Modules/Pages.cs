@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Ralmevik.Cps;
 using Ralmevik.Cps.Core;
@@ -66,6 +67,16 @@ namespace Ralmevik.Tests.Modules
         public static void ClickTool(this Control page, string toolStrip, string button)
         {
             page.Find<ToolStrip>(toolStrip).Items[button].PerformClick();
+        }
+
+        /// <summary>
+        /// Raises the list's checked event for a row, as Windows does for each checked row that a
+        /// rebuild adds (Mono raises none there).
+        /// </summary>
+        public static void RaiseItemChecked(this ListView list, int row)
+        {
+            typeof(ListView).GetMethod("OnItemChecked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(list, new object[] { new ItemCheckedEventArgs(list.Items[row]) });
         }
     }
 }

@@ -33,6 +33,10 @@ namespace Ralmevik.Tests.Modules
                 Assert.Equal("G1", contacts.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
                 contacts.Items[0].Checked = true;
                 Assert.Equal(new ushort[] { 7 }, module.Data.List[0].IndexOfPhoneList);
+                // A checked event for a contact already in the group keeps it there.
+                contacts.RaiseItemChecked(0);
+                Assert.Equal(new ushort[] { 7 }, module.Data.List[0].IndexOfPhoneList);
+                Assert.True(contacts.Items[0].Checked);
 
                 Rectangle name = lists.Items[0].Bounds;
                 page.ItemPoint(new Point(name.X + 2, name.Y + 2));

@@ -33,6 +33,10 @@ namespace Ralmevik.Tests.Modules
                 Assert.Equal("D1", channels.Items.Cast<ListViewItem>().Single().Text);
                 channels.Items[0].Checked = true;
                 Assert.Equal(new short[] { 4 }, module.MData.List[0].Channels);
+                // A checked event for a channel already in the list keeps it there.
+                channels.RaiseItemChecked(0);
+                Assert.Equal(new short[] { 4 }, module.MData.List[0].Channels);
+                Assert.True(channels.Items[0].Checked);
 
                 Rectangle name = lists.Items[0].SubItems[1].Bounds;
                 page.ItemPoint(new Point(name.X + 2, name.Y + 2));

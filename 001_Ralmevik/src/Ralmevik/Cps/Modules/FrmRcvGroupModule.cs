@@ -177,6 +177,7 @@ namespace Ralmevik.Cps.Modules
                     }
 
                     txtInput.Dispose();
+                    txtInput = null;
                 }
             }
             catch (Exception){}
@@ -228,7 +229,7 @@ namespace Ralmevik.Cps.Modules
                 //选中
                 if (!exists && rg.IndexOfPhoneList.Count < _m.Data.MAX_RX_GRP_LIST_MEMBER)
                     rg.IndexOfPhoneList.Add(item.Idx);
-                else e.Item.Checked = false;
+                else if (!exists) e.Item.Checked = false;
             }
             else
             {
@@ -331,6 +332,9 @@ namespace Ralmevik.Cps.Modules
                 return;
             _m.Data.Clear();
             BindData();
+            // The edit box belongs to a group that is gone, so it is discarded without saving.
+            txtInput?.Dispose();
+            txtInput = null;
         }
 
         private void lv_lists_AfterLabelEdit(object sender, LabelEditEventArgs e)
@@ -365,6 +369,7 @@ namespace Ralmevik.Cps.Modules
                 if(subitemindex < lv_lists.Columns.Count - 1)
                     return;
                
+                txtInput?.Dispose();
                 txtInput = new TextBox();
                 txtInput.Parent = this.lv_lists;
                 if (item != null)
@@ -408,6 +413,7 @@ namespace Ralmevik.Cps.Modules
                     if (CurrentRGIndex.HasValue)
                         _m.Data.List.Find(t => t.Index == CurrentRGIndex).Name = txtInput.Text;
                     txtInput.Dispose();
+                    txtInput = null;
                 }
             }
             catch (Exception){}

@@ -153,6 +153,7 @@ namespace Ralmevik.Cps.Modules
                             _m.MData.List.Find(t => t.Index == CurrentRGIndex).Name = txtInput.Text;
                     }
                     txtInput.Dispose();
+                    txtInput = null;
                 }
             }
             catch (Exception){}
@@ -171,14 +172,14 @@ namespace Ralmevik.Cps.Modules
             bool isExists = si.Channels.Exists(a => a == chn.Index);
             if (e.Item.Checked)
             {
-                // A duplicate or a ninth channel is refused by unchecking the item again, which
-                // re-enters this handler on the unchecked branch.
+                // A channel already in the list stays; a ninth channel is refused by unchecking
+                // the item again, which re-enters this handler on the unchecked branch.
                 if (!isExists && si.Channels.Count < 8)
                 {
                     si.Channels.Add((short)chn.Index);
                     _RoamingListChannels.Add(chn);
                 }
-                else
+                else if (!isExists)
                     e.Item.Checked = false;
             }
             else
@@ -348,6 +349,9 @@ namespace Ralmevik.Cps.Modules
             BindData();
             lv_Channels.Items.Clear();
             txt_WaitTime.Text = "";
+            // A half-finished rename is dropped along with the lists.
+            txtInput?.Dispose();
+            txtInput = null;
         }
 
         private void listView1_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -386,6 +390,7 @@ namespace Ralmevik.Cps.Modules
                 if (n < lv_Scanlists.Columns.Count - 1) {
                     return;
                 }
+                txtInput?.Dispose();
                 txtInput = new TextBox();
                 txtInput.Parent = lv_Scanlists;
 
@@ -416,13 +421,14 @@ namespace Ralmevik.Cps.Modules
             try
             {
                 // Enter commits the edit into both the subitem and MData. The text box is closed
-                // only on Enter or when the selection changes.
+                // on Enter, when the selection changes, or when lists are deleted.
                 if (e.KeyChar == '\r' && txtInput != null)
                 {
                     ((ListViewItem.ListViewSubItem)txtInput.Tag).Text = txtInput.Text;
                     if (CurrentRGIndex != null)
                         _m.MData.List.Find(t => t.Index == CurrentRGIndex).Name = txtInput.Text;
                     txtInput.Dispose();
+                    txtInput = null;
                 }
             }
             catch (Exception){}
