@@ -96,9 +96,23 @@ namespace Ralmevik.Tests.Ucs
             Assert.True(ch.BitValues2.EnhancedEncrypt);
         }
 
+        private static Control Editor(UcsHost host, DataLayout data, bool digital)
+        {
+            var list = data.Channel.ChannelList;
+            if (digital)
+            {
+                var di = host.Show(new UcChannelDi());
+                di.BindChannels(list, 0, list);
+                return di;
+            }
+            var an = host.Show(new UcChannelAn());
+            an.BindChannels(list, 0, list);
+            return an;
+        }
+
         /// <summary>
-        /// 32 GBK bytes pass however many characters they are; 33 are refused with a warning and
-        /// the channel keeps its name.
+        /// 32 GBK bytes pass however many characters they are; 33 are refused with a warning, and
+        /// the channel keeps its name while the form keeps the edits, on OK as on Next.
         /// </summary>
         [Theory]
         [InlineData(false)]
@@ -106,14 +120,10 @@ namespace Ralmevik.Tests.Ucs
         public void Editors_RefuseANameLongerThan32GbkBytes(bool digital)
         {
             var ch = new ChannelData { Name = "信道1", Type = 3, TxFreq = 440000000, RxFreq = 440000000 };
-            var data = Codeplug(ch);
+            var data = Codeplug(ch, new ChannelData { Index = 1, Name = "信道2", Type = 3 });
             using (var host = new UcsHost(data))
             {
-                Control ed;
-                if (digital)
-                    ((UcChannelDi)(ed = host.Show(new UcChannelDi()))).BindChannels(data.Channel.ChannelList, 0, data.Channel.ChannelList);
-                else
-                    ((UcChannelAn)(ed = host.Show(new UcChannelAn()))).BindChannels(data.Channel.ChannelList, 0, data.Channel.ChannelList);
+                var ed = Editor(host, data, digital);
                 var name = Find<TextBox>(ed, "txt_Name", "textBox1");
                 var ok = Find<Button>(ed, "btn_OK");
 
@@ -124,6 +134,44 @@ namespace Ralmevik.Tests.Ucs
                 name.Text = new string('信', 16) + "A";
                 Assert.Equal(new[] { "警告" }, Answering(ok.PerformClick));
                 Assert.Equal(new string('信', 15) + "AB", ch.Name);
+                Assert.Equal(new string('信', 16) + "A", name.Text);
+
+                Find<CheckBox>(ed, "uc_Power", "checkBox1").Checked = false;
+                Assert.Equal(new[] { "警告" }, Answering(Find<Button>(ed, "btn_Next").PerformClick));
+                Assert.Equal("1 / 2", Find<Label>(ed, "lbl_Cnt").Text);
+                Assert.False(Find<CheckBox>(ed, "uc_Power", "checkBox1").Checked);
+            }
+        }
+
+        /// <summary>
+        /// A name another channel holds is replaced by "Channel " and the channel's number when
+        /// the user leaves the box for OK; a longer name that begins with it is kept.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Editors_ReplaceANameAnotherChannelHolds(bool digital)
+        {
+            var ch = new ChannelData { Name = "信道1", Type = 3, TxFreq = 440000000, RxFreq = 440000000 };
+            var data = Codeplug(ch, new ChannelData { Index = 1, Name = "信道2", Type = 3 });
+            using (var host = new UcsHost(data))
+            {
+                var ed = Editor(host, data, digital);
+                var name = Find<TextBox>(ed, "txt_Name", "textBox1");
+                var ok = Find<Button>(ed, "btn_OK");
+
+                name.Select();
+                name.Text = "信道2";
+                ok.Select();
+                ok.PerformClick();
+                Assert.Equal("Channel 1", ch.Name);
+
+                name.Select();
+                name.Text = "信道2";
+                name.Text = "信道22";
+                ok.Select();
+                ok.PerformClick();
+                Assert.Equal("信道22", ch.Name);
             }
         }
     }

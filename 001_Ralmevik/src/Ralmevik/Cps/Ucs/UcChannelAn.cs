@@ -64,6 +64,9 @@ namespace Ralmevik.Cps.Ucs
         {
             InitializeComponent();
             Init();
+            // The name is checked when the user leaves its box (for OK, Next or another field), not
+            // on each keystroke, so a name that begins with another channel's name can be typed.
+            txt_Name.Validated += txt_Name_OnTextBoxTextChanged;
         }
 
         private void Init()
@@ -81,7 +84,7 @@ namespace Ralmevik.Cps.Ucs
         {
             Channels = cs;
             // chs is set before BindChannel because the name check in
-            // txt_Name_OnTextBoxTextChanged searches it.
+            // txt_Name_OnTextBoxTextChanged searches it once the user edits the name.
             chs = Chs;
             var band = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(1);
             ucCoPttId.Visible = App.Instance.CurrentFile.Data.Header.ModulesInfo[10].Enable;
@@ -143,8 +146,8 @@ namespace Ralmevik.Cps.Ucs
         /// <param name="index">编辑对象小标</param>
         private void BindChannel(ChannelData ci, int index)
         {
-            // _ci must be set before the name is assigned. That assignment can raise the
-            // name-changed handler, which compares a same-named channel's Index with _ci.Index.
+            // _ci is set first: the name check, run when the user leaves the name box, compares a
+            // same-named channel's Index with _ci.Index.
             _ci = ci;
             var module = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(7);
             txt_Name.ValueMaxLen = module.CHAN_NAME_LEN;
@@ -371,9 +374,11 @@ namespace Ralmevik.Cps.Ucs
         private void btn_OK_Click(object sender, EventArgs e)
         {
             uc_RxCtcssCdcss.GetValue();
-            BindValues();
+            // A rejected name leaves the form as it is, edits and all, for the user to mend.
+            if (!BindValues())
+                return;
             // Rebinding reloads the form from the stored object, so it shows what was actually
-            // written. That includes the old values when the name was rejected.
+            // written.
             BindChannel(Channels[CurrentIndex], CurrentIndex);
             if (OnOk != null)
             {
@@ -384,15 +389,15 @@ namespace Ralmevik.Cps.Ucs
         /// <summary>
         /// 取前端数值
         /// </summary>
-        private void BindValues()
+        private bool BindValues()
         {
-            // An empty or over-long name returns before anything is written, so _ci keeps all its
-            // old values and the caller's rebind shows the stored channel again.
+            // An empty or over-long name returns false before anything is written, so _ci keeps
+            // all its old values.
             var nam = txt_Name.Value.Trim();
             if (nam.Length == 0)
             {
                 MessageBoxEx.Warn("G.Warn", "ChannelModule.Editor.NameLenError");
-                return;
+                return false;
             }
 
             // The limit is counted in GBK bytes, not characters. A Chinese character takes two
@@ -402,7 +407,7 @@ namespace Ralmevik.Cps.Ucs
             if (bit > 32)
             {
                 MessageBoxEx.Warn("G.Warn", "ChannelModule.Editor.NameLenError");
-                return;
+                return false;
             }
             _ci.Name = nam;
             #region 频率
@@ -587,6 +592,7 @@ namespace Ralmevik.Cps.Ucs
             {
                 MessageBoxEx.Error("G.Error", ex.Message);
             }
+            return true;
         }
 
         /// <summary>
@@ -622,8 +628,9 @@ namespace Ralmevik.Cps.Ucs
         private void btn_Next_Click(object sender, EventArgs e)
         {
             // The current channel is saved before moving. At the last channel it is still saved,
-            // but no rebind or refresh happens.
-            BindValues();
+            // but no rebind or refresh happens; a rejected name keeps the form on the channel.
+            if (!BindValues())
+                return;
             int nxt = CurrentIndex + 1;
             if (nxt >= Channels.Count)
                 return;
@@ -639,7 +646,8 @@ namespace Ralmevik.Cps.Ucs
         /// </summary>
         private void btn_Prev_Click(object sender, EventArgs e)
         {
-            BindValues();
+            if (!BindValues())
+                return;
             // As with Next, the current channel is saved first. At the first channel the handler
             // stops without a refresh.
             int prev = CurrentIndex - 1;
@@ -713,7 +721,7 @@ namespace Ralmevik.Cps.Ucs
             // A name already used by another channel is replaced with "Channel " and the 1-based
             // index, so Index 4 gives "Channel 5". A channel matching its own name is allowed, and
             // both sides are trimmed before comparing.
-            var ch = chs.Find(a => a.Name.Trim() == name.Trim());
+            var ch = chs.Find(a => a.Index != _ci.Index && a.Name.Trim() == name.Trim());
             if (ch != null)              //查找同名信道
             {
                 if (ch.Index != _ci.Index)   //判断同名信道序号是否相同

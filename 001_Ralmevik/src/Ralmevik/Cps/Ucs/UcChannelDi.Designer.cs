@@ -232,7 +232,7 @@ namespace Ralmevik.Cps.Ucs
             this.ucRoaming.ValueText = "";
             this.ucRoaming.ValueTextLangToken = null;
             this.ucRoaming.ValueTitle = "漫游列表";
-            this.ucRoaming.ValueTitleLangToken = "DiChannel.Encryption";
+            this.ucRoaming.ValueTitleLangToken = "DiChannel.Roaming";
             // 
             // uc_Polite
             // 

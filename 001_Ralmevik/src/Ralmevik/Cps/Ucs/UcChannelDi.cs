@@ -36,6 +36,9 @@ namespace Ralmevik.Cps.Ucs
             // MouseWheel is wired here; the designer wires only Scroll.
             this.tabPage1.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.tabPage1_MouseWheel);
             this.uc_EncrptyType.SelectIndexChanged += Uc_EncrptyType_SelectIndexChanged;
+            // The name is checked when the user leaves its box (for OK, Next or another field), not
+            // on each keystroke, so a name that begins with another channel's name can be typed.
+            this.txt_Name.Validated += txt_Name_OnTextBoxTextChanged;
         }
 
         /// <summary>
@@ -495,16 +498,16 @@ namespace Ralmevik.Cps.Ucs
         }
 
         /// <summary>
-        /// Returns before touching the channel when the trimmed name is empty or longer than 32 GBK
-        /// bytes, so the channel then keeps every old value.
+        /// Returns false before touching the channel when the trimmed name is empty or longer than
+        /// 32 GBK bytes, so the channel then keeps every old value.
         /// </summary>
-        private void BindValues()
+        private bool BindValues()
         {
             string name = this.txt_Name.Value.Trim();
             if (name.Length == 0)
             {
                 MessageBoxEx.Warn("G.Warn", "ChannelModule.Editor.NameLenError");
-                return;
+                return false;
             }
             // GBK spends two bytes on a Chinese character and one on ASCII, so 32 bytes allow 16
             // Chinese or 32 Latin characters.
@@ -512,7 +515,7 @@ namespace Ralmevik.Cps.Ucs
             if (result.Length > 32)
             {
                 MessageBoxEx.Warn("G.Warn", "ChannelModule.Editor.NameLenError");
-                return;
+                return false;
             }
 
             this._ci.Name = name;
@@ -581,7 +584,7 @@ namespace Ralmevik.Cps.Ucs
             var file = App.Instance.CurrentFile;
             if (file == null)
             {
-                return;
+                return true;
             }
 
             var modContact = file.Data.Get<ModuleDataDigitEmergencySystem>(ModuleDataType.DigitEmergencySystem);
@@ -658,6 +661,7 @@ namespace Ralmevik.Cps.Ucs
             this._ci.BitValues2.DataEncrypt = this.uc_MsgEncrypt.ValueOn;
             // Type 1 sets EnhancedEncrypt; any other type or no selection clears it.
             this._ci.BitValues2.EnhancedEncrypt = (this.uc_EncrptyType.Value as EncrptyTypeInfo)?.Value == 1;
+            return true;
         }
 
         private void uc_ScanEnable_CheckStateChanged(object sender, EventArgs e)
@@ -667,11 +671,14 @@ namespace Ralmevik.Cps.Ucs
 
         /// <summary>
         /// Saves the shown channel before moving, so edits survive navigation. On the last channel
-        /// it still saves but does not move.
+        /// it still saves but does not move, and a refused name keeps it on the channel.
         /// </summary>
         private void btn_Next_Click(object sender, EventArgs e)
         {
-            this.BindValues();
+            if (!this.BindValues())
+            {
+                return;
+            }
 
             var newindex = this.CurrentIndex + 1;
             if (newindex >= this.Channels.Count)
@@ -686,7 +693,10 @@ namespace Ralmevik.Cps.Ucs
 
         private void btn_Prev_Click(object sender, EventArgs e)
         {
-            this.BindValues();
+            if (!this.BindValues())
+            {
+                return;
+            }
 
             var newindex = this.CurrentIndex - 1;
             if (newindex < 0)
@@ -782,7 +792,7 @@ namespace Ralmevik.Cps.Ucs
         private void txt_Name_OnTextBoxTextChanged(object sender, EventArgs e)
         {
             var name = this.txt_Name.Value;
-            var c = this.chs.Find(a => a.Name.Trim() == name.Trim());
+            var c = this.chs.Find(a => a.Index != _ci.Index && a.Name.Trim() == name.Trim());
             if (c != null && c.Index != _ci.Index)
             {
                 this.txt_Name.Value = "Channel " + (_ci.Index + 1);
