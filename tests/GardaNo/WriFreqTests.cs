@@ -120,6 +120,7 @@ namespace Ralmevik.Tests.GardaNo
         [Theory]
         [InlineData("UHF16", "9999", "ILLEAGE_PWD")]
         [InlineData("UHF16", "123", "ILLEAGE_PWD")]
+        [InlineData("UHF16", "838383", "ILLEAGE_PWD")]
         [InlineData("UHF15", "1234", "ILLEAGE_MODEL")]
         [InlineData("UHF160", "1234", "ILLEAGE_MODEL")]
         public void Handshake_RefusesAWrongPasswordOrModel(string model, string password, string expected)

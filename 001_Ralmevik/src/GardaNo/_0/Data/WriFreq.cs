@@ -273,11 +273,8 @@ namespace GardaNo._0.Data
 
                                 System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
                                 byte[] pwdBuf = asciiEncoding.GetBytes(FormProgressBar.OptPwd);
-                                // When OptPwd equals "838383", the password comparison is skipped
-                                // entirely. Otherwise the reply holds a marker byte followed by 6
-                                // password bytes. The entered characters must match, and the rest
-                                // must be 0xFF padding.
-                                if("838383"!=FormProgressBar.OptPwd)//不为空密码判断密码
+                                // The reply holds a marker byte followed by 6 password bytes. The
+                                // entered characters must match, and the rest must be 0xFF padding.
                                 {
                                     for (int index = 0; index < pwdBuf.Length; index++)//判断密码
                                     {
