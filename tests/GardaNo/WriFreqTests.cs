@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using GardaNo._0.Data;
 using Ralmevik.Stubs.Radio;
 using Ralmevik.Tests.Serial;
@@ -90,17 +92,28 @@ namespace Ralmevik.Tests.GardaNo
             return data;
         }
 
-        [Fact]
-        public void WriteThenRead_GivesBackTheChannelsSystemAndDtmfData()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("de-DE")]   // a decimal comma
+        public void WriteThenRead_GivesBackTheChannelsSystemAndDtmfData(string culture)
         {
-            GardaRadio radio = Radio();
-            DataApplication written = Sample(), read;
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+            try
+            {
+                GardaRadio radio = Radio();
+                DataApplication written = Sample(), read;
 
-            Assert.Equal(RESULT_STATE.SUCCESS, Run(written, WRIFREQ_DIR.DIR_WRITE, out read));
-            FormProgressBar.OptPwd = "1234";    // the password just written
-            Assert.Equal(RESULT_STATE.SUCCESS, Run(new DataApplication(), WRIFREQ_DIR.DIR_READ, out read));
+                Assert.Equal(RESULT_STATE.SUCCESS, Run(written, WRIFREQ_DIR.DIR_WRITE, out read));
+                FormProgressBar.OptPwd = "1234";    // the password just written
+                Assert.Equal(RESULT_STATE.SUCCESS, Run(new DataApplication(), WRIFREQ_DIR.DIR_READ, out read));
 
-            Assert.Equal(Dump(written), Dump(read));
+                Assert.Equal(Dump(written), Dump(read));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+            }
         }
 
         [Fact]

@@ -1426,7 +1426,7 @@ namespace GardaNo._0.Data
             try
             {
                 double sendFreq = 0;
-                sendFreq = double.Parse(freq);
+                sendFreq = double.Parse(freq, System.Globalization.CultureInfo.InvariantCulture);
                 // This is the inverse of caculateFreq: MHz times 100000. For example, 435.125
                 // becomes 43512500. An unparsable string, including empty, becomes FF FF FF FF.
                 freqValue = (UInt32)(sendFreq * 100000);
