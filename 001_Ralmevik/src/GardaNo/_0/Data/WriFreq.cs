@@ -1427,9 +1427,10 @@ namespace GardaNo._0.Data
             {
                 double sendFreq = 0;
                 sendFreq = double.Parse(freq, System.Globalization.CultureInfo.InvariantCulture);
-                // This is the inverse of caculateFreq: MHz times 100000. For example, 435.125
-                // becomes 43512500. An unparsable string, including empty, becomes FF FF FF FF.
-                freqValue = (UInt32)(sendFreq * 100000);
+                // This is the inverse of caculateFreq: MHz times 100000, rounded to whole 10 Hz.
+                // For example, 435.125 becomes 43512500. An unparsable string, including empty,
+                // becomes FF FF FF FF.
+                freqValue = (UInt32)Math.Round(sendFreq * 100000);
                 freqBuf[3] = (byte)(freqValue >> 24);
                 freqBuf[2] = (byte)(freqValue >> 16);
                 freqBuf[1] = (byte)(freqValue >> 8);
