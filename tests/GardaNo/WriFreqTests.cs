@@ -117,17 +117,15 @@ namespace Ralmevik.Tests.GardaNo
         }
 
         [Fact]
-        public void Read_AfterOneBadChecksum_StillGetsTheOtherBlocks()
+        public void Read_WithABadChecksum_FailsRatherThanLeaveTheBlockOut()
         {
             GardaRadio radio = Radio();
             DataApplication written = Sample(), read;
             written.dataSysInfor.ProgramPwd = "";
             Assert.Equal(RESULT_STATE.SUCCESS, Run(written, WRIFREQ_DIR.DIR_WRITE, out read));
-            radio.BadChecksumAt = 0x100;
+            radio.BadChecksumAt = 0x080;    // channel 8's frequencies
 
-            Assert.Equal(RESULT_STATE.SUCCESS, Run(new DataApplication(), WRIFREQ_DIR.DIR_READ, out read));
-
-            Assert.Equal(Dump(written), Dump(read));
+            Assert.Equal(RESULT_STATE.FAIL, Run(new DataApplication(), WRIFREQ_DIR.DIR_READ, out read));
         }
 
         [Theory]

@@ -354,8 +354,7 @@ namespace GardaNo._0.Data
                                 flag = false;
 
                                 // A read reply is 10 bytes: byte 0, eight data bytes at 1..8, and
-                                // their XOR at byte 9. If the checksum fails, the block is not
-                                // decoded, but the address still advances below.
+                                // their XOR at byte 9. If the checksum fails, the read fails.
                                 if (xorChecksum(bufForReceiveData, 1, 8) == bufForReceiveData[9])
                                 {
                                     if (eepAddr <= 0xFF)
@@ -587,10 +586,13 @@ namespace GardaNo._0.Data
                                         explainProgramPwd(pSendData);
                                     }
                                 }
-                                // The address advances whether or not the checksum matched, so a
-                                // corrupt block is skipped rather than re-requested. Reading stops
-                                // after the block at 0x2F0, because 0x2F8 is greater than 0x2F0
-                                // and leads to STATE_READ3.
+                                else
+                                {
+                                    flagTransmitting = false;
+                                    return false;
+                                }
+                                // Reading stops after the block at 0x2F0, because 0x2F8 is
+                                // greater than 0x2F0 and leads to STATE_READ3.
                                 if (eepAddr <= 0x02F0)
                                 {
                                     eepAddr += 8;
