@@ -11,8 +11,8 @@ namespace GardaNo._0.Data
         private System.Timers.Timer timer;
 
         /// <summary>
-        /// The timer starts enabled at construction and is never stopped here. It keeps firing
-        /// after DoIt returns.
+        /// The timer starts enabled at construction. DoIt starts it again and stops it when it
+        /// returns.
         /// </summary>
         private void TimerInit()
         {
@@ -117,6 +117,7 @@ namespace GardaNo._0.Data
         {
             RESULT_STATE retVal = RESULT_STATE.SUCCESS;
             flagTransmitting = true;//开始通讯
+            timer.Start();
 
             try
             {
@@ -143,6 +144,10 @@ namespace GardaNo._0.Data
             catch
             {
                 return RESULT_STATE.ILLEGAL_DATA;
+            }
+            finally
+            {
+                timer.Stop();
             }
         }
 
