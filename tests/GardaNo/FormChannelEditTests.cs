@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GardaNo._0;
 using GardaNo._0.Data;
@@ -78,6 +80,27 @@ namespace Ralmevik.Tests.GardaNo
             Assert.Equal("438.50000", channels[2].TxFreq);
             Assert.Equal(1, channels[2].PowerMode);
             Assert.Equal("438.50000", parent.dGV.Rows[2].Cells["RxFreq"].Value);
+        }
+
+        [Fact]
+        public void Save_UnderACommaCulture_TakesAFrequencyAndAToneWithAPoint()
+        {
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Type(Find<TextBox>("tB_RxFreq"), "438.50001");
+                Type(Find<ComboBox>("cbB_SubAudioDecoder"), "88.54");
+                Find<Button>("btn_AddModify").PerformClick();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+            }
+
+            Assert.Equal(0, messageBoxes);
+            Assert.Equal("438.50000", channels[2].RxFreq);
+            Assert.Equal("88.5", channels[2].RxCtsDcs);
         }
 
         [Theory]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -237,7 +238,8 @@ namespace GardaNo._0
                 // The allowed range is 400 to 480 MHz, both ends included; a text that is no number,
                 // such as ".", is refused the same way. On failure the field goes back to the value
                 // stored in applicationData, not to the unsaved buffer.
-                if (!double.TryParse(temp.Text, out orgFreq) || orgFreq > MaxFreq || orgFreq < MinFreq)
+                if (!double.TryParse(temp.Text, NumberStyles.Float | NumberStyles.AllowThousands,
+                        CultureInfo.InvariantCulture, out orgFreq) || orgFreq > MaxFreq || orgFreq < MinFreq)
                 {
                     if (lang == "Chinese")
                     {
@@ -275,7 +277,7 @@ namespace GardaNo._0
                     }
                 }
                 //2.判断频率是非625/500的倍数
-                double freqInt = double.Parse(str) * 100000;
+                double freqInt = double.Parse(str, CultureInfo.InvariantCulture) * 100000;
                 // The frequency is now in units of 10 Hz, so 625 is a 6.25 kHz step and 500 a 5
                 // kHz step. A value on neither grid is moved down onto the grid with the smaller
                 // remainder. For example, 435.12345 gives 43512345. Its remainder by 625 is 470
@@ -297,7 +299,7 @@ namespace GardaNo._0
                     freqInt /= 100000;
                     // The result is padded again because ToString drops trailing zeros. For
                     // example, 435.12 becomes "435.12000".
-                    str = freqInt.ToString();
+                    str = freqInt.ToString(CultureInfo.InvariantCulture);
                     int length = str.Length;
                     for (int i = length; i < 9; i++)
                     {
@@ -423,12 +425,12 @@ namespace GardaNo._0
                     {
                         // Any text that does not parse as a number lands in the catch block and
                         // restores the stored code.
-                        DcsOrCts = double.Parse(str);
+                        DcsOrCts = double.Parse(str, CultureInfo.InvariantCulture);
                         //查看浮点数是否在合法范围内
                         if (DcsOrCts >= 60 && DcsOrCts <= 255)
                         {
                             //在MIN与MAX之间，分出小数点来，而后处理为一位小数
-                            string strp = DcsOrCts.ToString();
+                            string strp = DcsOrCts.ToString(CultureInfo.InvariantCulture);
                             int pointIndex = strp.IndexOf('.');
                             if (pointIndex == -1)
                             {
