@@ -11,8 +11,8 @@ namespace GardaNo._0.Data
         private System.Timers.Timer timer;
 
         /// <summary>
-        /// The timer starts enabled at construction and is never stopped here. It keeps firing
-        /// after DoIt returns.
+        /// The timer starts enabled at construction. DoIt starts it again and stops it when it
+        /// returns.
         /// </summary>
         private void TimerInit()
         {
@@ -117,6 +117,7 @@ namespace GardaNo._0.Data
         {
             RESULT_STATE retVal = RESULT_STATE.SUCCESS;
             flagTransmitting = true;//开始通讯
+            timer.Start();
 
             try
             {
@@ -143,6 +144,10 @@ namespace GardaNo._0.Data
             catch
             {
                 return RESULT_STATE.ILLEGAL_DATA;
+            }
+            finally
+            {
+                timer.Stop();
             }
         }
 
@@ -273,11 +278,8 @@ namespace GardaNo._0.Data
 
                                 System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
                                 byte[] pwdBuf = asciiEncoding.GetBytes(FormProgressBar.OptPwd);
-                                // When OptPwd equals "838383", the password comparison is skipped
-                                // entirely. Otherwise the reply holds a marker byte followed by 6
-                                // password bytes. The entered characters must match, and the rest
-                                // must be 0xFF padding.
-                                if("838383"!=FormProgressBar.OptPwd)//不为空密码判断密码
+                                // The reply holds a marker byte followed by 6 password bytes. The
+                                // entered characters must match, and the rest must be 0xFF padding.
                                 {
                                     for (int index = 0; index < pwdBuf.Length; index++)//判断密码
                                     {
@@ -357,8 +359,7 @@ namespace GardaNo._0.Data
                                 flag = false;
 
                                 // A read reply is 10 bytes: byte 0, eight data bytes at 1..8, and
-                                // their XOR at byte 9. If the checksum fails, the block is not
-                                // decoded, but the address still advances below.
+                                // their XOR at byte 9. If the checksum fails, the read fails.
                                 if (xorChecksum(bufForReceiveData, 1, 8) == bufForReceiveData[9])
                                 {
                                     if (eepAddr <= 0xFF)
@@ -590,10 +591,13 @@ namespace GardaNo._0.Data
                                         explainProgramPwd(pSendData);
                                     }
                                 }
-                                // The address advances whether or not the checksum matched, so a
-                                // corrupt block is skipped rather than re-requested. Reading stops
-                                // after the block at 0x2F0, because 0x2F8 is greater than 0x2F0
-                                // and leads to STATE_READ3.
+                                else
+                                {
+                                    flagTransmitting = false;
+                                    return false;
+                                }
+                                // Reading stops after the block at 0x2F0, because 0x2F8 is
+                                // greater than 0x2F0 and leads to STATE_READ3.
                                 if (eepAddr <= 0x02F0)
                                 {
                                     eepAddr += 8;
@@ -1429,10 +1433,11 @@ namespace GardaNo._0.Data
             try
             {
                 double sendFreq = 0;
-                sendFreq = double.Parse(freq);
-                // This is the inverse of caculateFreq: MHz times 100000. For example, 435.125
-                // becomes 43512500. An unparsable string, including empty, becomes FF FF FF FF.
-                freqValue = (UInt32)(sendFreq * 100000);
+                sendFreq = double.Parse(freq, System.Globalization.CultureInfo.InvariantCulture);
+                // This is the inverse of caculateFreq: MHz times 100000, rounded to whole 10 Hz.
+                // For example, 435.125 becomes 43512500. An unparsable string, including empty,
+                // becomes FF FF FF FF.
+                freqValue = (UInt32)Math.Round(sendFreq * 100000);
                 freqBuf[3] = (byte)(freqValue >> 24);
                 freqBuf[2] = (byte)(freqValue >> 16);
                 freqBuf[1] = (byte)(freqValue >> 8);
