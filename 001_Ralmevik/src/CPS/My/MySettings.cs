@@ -8,7 +8,7 @@ namespace CPS.My
 
         private static MySettings defaultInstance = ((MySettings)(System.Configuration.SettingsBase.Synchronized(new MySettings())));
 
-        private static object addedHandlerLockObject = System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
 
         [System.Diagnostics.DebuggerNonUserCode()]
         public MySettings()
