@@ -36,21 +36,21 @@ namespace CPS_A6.Data
             };
             dataDmrSet = new ModuleDataDmrSetting();
             ModuleDataZone.ZoneTotal = 0;
-            ModuleDataZone[] zones = new ModuleDataZone[250];
+            ModuleDataZone[] zones = new ModuleDataZone[MAX_ZONE];
             for (int i = 0; i < zones.Length; i++)
             {
                 zones[i] = new ModuleDataZone();
             }
             dataZoneInfor = zones;
             DatPbookInfo.PbTotal = 0;
-            DatPbookInfo[] contacts = new DatPbookInfo[2048];
+            DatPbookInfo[] contacts = new DatPbookInfo[MAX_POOK];
             for (int i = 0; i < contacts.Length; i++)
             {
                 contacts[i] = new DatPbookInfo();
             }
             dataPbookInfor = contacts;
             DatRxGrpInfo.RxGrpTotal = 0;
-            DatRxGrpInfo[] rxGroups = new DatRxGrpInfo[250];
+            DatRxGrpInfo[] rxGroups = new DatRxGrpInfo[MAX_RX_LIST];
             for (int i = 0; i < rxGroups.Length; i++)
             {
                 rxGroups[i] = new DatRxGrpInfo();
@@ -79,7 +79,7 @@ namespace CPS_A6.Data
             };
             dataEncInfo = new DatEncryptInfo();
             DatScanInfo.ScanTotal = 0;
-            DatScanInfo[] scans = new DatScanInfo[250];
+            DatScanInfo[] scans = new DatScanInfo[MAX_SCAN];
             for (int i = 0; i < scans.Length; i++)
             {
                 scans[i] = new DatScanInfo();
@@ -101,7 +101,7 @@ namespace CPS_A6.Data
                 new DatEmergInfo(), new DatEmergInfo()
             };
             DatChannelInfo.ChnTotal = 0;
-            DatChannelInfo[] channels = new DatChannelInfo[2048];
+            DatChannelInfo[] channels = new DatChannelInfo[MAX_CHANNEL];
             for (int i = 0; i < channels.Length; i++)
             {
                 channels[i] = new DatChannelInfo();
