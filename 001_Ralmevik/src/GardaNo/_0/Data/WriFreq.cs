@@ -989,8 +989,8 @@ namespace GardaNo._0.Data
                             }
                             if (sp.BytesToRead >= 1 && flag)
                             {
-                                int len = (int)sp.BytesToRead;
-                                sp.Read(bufForReceiveData, 0, (int)len);
+                                int len = sp.BytesToRead;
+                                sp.Read(bufForReceiveData, 0, len);
                                 if (bufForReceiveData[0] == 0x41)//应答包成功
                                 {
                                     flag = false;
