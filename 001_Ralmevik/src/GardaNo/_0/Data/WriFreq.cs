@@ -326,7 +326,6 @@ namespace GardaNo._0.Data
 
             byte[] pSendInfoPkt = new byte[4] { 0x52, 0x00, 0x00, 0x08 };//读数据地址
             byte[] pSendData = new byte[8];//发送数据
-            byte[] pRecevData = new byte[8];//接收数据
             byte[] dtmfBuf = new byte[8];
             byte[] dtmfBuf2 = new byte[8];
 
