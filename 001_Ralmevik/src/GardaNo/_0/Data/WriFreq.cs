@@ -326,7 +326,6 @@ namespace GardaNo._0.Data
 
             byte[] pSendInfoPkt = new byte[4] { 0x52, 0x00, 0x00, 0x08 };//读数据地址
             byte[] pSendData = new byte[8];//发送数据
-            byte[] pRecevData = new byte[8];//接收数据
             byte[] dtmfBuf = new byte[8];
             byte[] dtmfBuf2 = new byte[8];
 
@@ -989,8 +988,8 @@ namespace GardaNo._0.Data
                             }
                             if (sp.BytesToRead >= 1 && flag)
                             {
-                                int len = (int)sp.BytesToRead;
-                                sp.Read(bufForReceiveData, 0, (int)len);
+                                int len = sp.BytesToRead;
+                                sp.Read(bufForReceiveData, 0, len);
                                 if (bufForReceiveData[0] == 0x41)//应答包成功
                                 {
                                     flag = false;
