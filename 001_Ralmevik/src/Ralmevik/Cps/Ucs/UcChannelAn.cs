@@ -86,7 +86,7 @@ namespace Ralmevik.Cps.Ucs
             // chs is set before BindChannel because the name check in
             // txt_Name_OnTextBoxTextChanged searches it once the user edits the name.
             chs = Chs;
-            var band = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(1);
+            var band = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(ModuleDataType.BasicInfo);
             ucCoPttId.Visible = App.Instance.CurrentFile.Data.Header.ModulesInfo[10].Enable;
             // Only with this setting on are both frequencies limited to the band, in MHz. With
             // MinFreq 400 and MaxFreq 470 the hint reads "400Mhz-470Mhz". Otherwise the designer
@@ -149,7 +149,7 @@ namespace Ralmevik.Cps.Ucs
             // _ci is set first: the name check, run when the user leaves the name box, compares a
             // same-named channel's Index with _ci.Index.
             _ci = ci;
-            var module = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(7);
+            var module = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(ModuleDataType.Channel);
             txt_Name.ValueMaxLen = module.CHAN_NAME_LEN;
             txt_Name.Value = _ci.Name;
             // Stored frequencies are in Hz and the editor shows MHz, so 438500000 becomes 438.5.
@@ -311,7 +311,7 @@ namespace Ralmevik.Cps.Ucs
         {
             var file = App.Instance.CurrentFile;
             if (file == null) return;
-            _scanlistData = file.Data.Get<ModuleDataScanList>(6);
+            _scanlistData = file.Data.Get<ModuleDataScanList>(ModuleDataType.ScanList);
             if (_scanlistData == null) return;
             var items = _scanlistData.List.Select(a => a).ToList<object>();
             // The blank entry at position 0 stands for no scan list.
@@ -602,7 +602,7 @@ namespace Ralmevik.Cps.Ucs
         {
             var file = App.Instance.CurrentFile;
             if (file == null) return;
-            var moudle = file.Data.Get<ModuleDataDigitEmergencySystem>(12);
+            var moudle = file.Data.Get<ModuleDataDigitEmergencySystem>(ModuleDataType.DigitEmergencySystem);
             if (moudle == null) return;
             // Only systems with AnaOrDig 1 are offered. The blank entry with Index 0 comes first,
             // so a stored 0 selects it.
