@@ -607,7 +607,7 @@ namespace Ralmevik.Cps.Ucs
             // Only systems with AnaOrDig 1 are offered. The blank entry with Index 0 comes first,
             // so a stored 0 selects it.
             var emergencySys = from sys in moudle.SystemInfoList
-                               where sys.AnaOrDig == 1 //1模拟。。。。2数字
+                               where sys.AnaOrDig == (byte)EmergencySystemInfoType.Ana //1模拟。。。。2数字
                                select sys;
             var items = new List<DigitEmergencySystemInfo>();
             items.Add(new DigitEmergencySystemInfo() { Index = 0, Name = " " });
