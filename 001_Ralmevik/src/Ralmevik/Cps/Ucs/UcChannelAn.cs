@@ -468,7 +468,7 @@ namespace Ralmevik.Cps.Ucs
 
             // No selection, or an item that is not a DigitEmergencySystemInfo, stores 0, the Index
             // of the blank entry.
-            _ci.EmergencySys = uc_anaEmergencySys.Value == null ? (byte)0 : (byte)((uc_anaEmergencySys.Value as DigitEmergencySystemInfo)?.Index ?? 0);
+            _ci.EmergencySys = uc_anaEmergencySys.Value == null ? (byte)0 : (uc_anaEmergencySys.Value as DigitEmergencySystemInfo)?.Index ?? 0;
 
             {
                 var value = uc_PttStrategy.Value;

@@ -557,10 +557,10 @@ namespace Ralmevik.Cps.Ucs
                 object item2 = this.uc_RcvGroupIndex.Value;
                 // Outside RCA mode the items are RgInfo. In RCA mode they are value/name pairs and
                 // the second read wins.
-                this._ci.RxGroupListIndex = (ushort)((item2 as RgInfo)?.Index ?? 0);
+                this._ci.RxGroupListIndex = (item2 as RgInfo)?.Index ?? 0;
                 if (Settings.IsRCA)
                 {
-                    this._ci.RxGroupListIndex = (ushort)((item2 as LangchangeAbleText<ushort>)?.Value ?? 0);
+                    this._ci.RxGroupListIndex = (item2 as LangchangeAbleText<ushort>)?.Value ?? 0;
                 }
             }
 
@@ -575,7 +575,7 @@ namespace Ralmevik.Cps.Ucs
             else
             {
                 object item = this.uc_EmergencySys.Value;
-                this._ci.EmergencySys = (byte)((item as DigitEmergencySystemInfo)?.Index ?? 0);
+                this._ci.EmergencySys = (item as DigitEmergencySystemInfo)?.Index ?? 0;
             }
 
             // This early return leaves the default contact, PTT strategy, roaming, GPS, AES and
