@@ -158,8 +158,7 @@ namespace Ralmevik.Cps.Ucs
             // uc_Tx_ValueChanged. In the reverse order the stored receive frequency could be
             // replaced by the transmit one.
             uc_Rx.Value = (decimal)_ci.RxFreq / 1000000;
-            var chanType = _ci.Type;
-            switch (chanType)
+            switch (_ci.Type)
             {
                 // Any other type value leaves the label as it was.
                 case 1: label1.Text = "ANA"; break;

@@ -426,8 +426,6 @@ namespace Ralmevik.Cps.Ucs
                 EncrptyTypeInfo.EncrptyTypeList.Add(new EncrptyTypeInfo { Value = 1, TextToken = "DiChannel.EncrptyType.1", Text = "高级" });
             }
 
-            var items3 = EncrptyTypeInfo.EncrptyTypeList;
-
 
             var items = new List<LangchangeAbleText<byte>>();
             // The blank entry with Value 0 comes first. Only keys with non-empty Content follow,
@@ -436,7 +434,7 @@ namespace Ralmevik.Cps.Ucs
             items.AddRange(data.EncryptInfo.EncList.Where(a => !string.IsNullOrEmpty(a.Content)).Select(t => new LangchangeAbleText<byte> { Value = t.Index, Text = t.Index.ToString(), TextToken = "" }));
             this.uc_EncGrp.SetItems<LangchangeAbleText<byte>>(items);
 
-            this.uc_EncrptyType.SetItems<EncrptyTypeInfo>(items3);
+            this.uc_EncrptyType.SetItems<EncrptyTypeInfo>(EncrptyTypeInfo.EncrptyTypeList);
         }
 
         private void BindEmergencySys()
