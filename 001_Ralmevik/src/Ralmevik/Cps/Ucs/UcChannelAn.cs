@@ -233,59 +233,59 @@ namespace Ralmevik.Cps.Ucs
 
             // Stored tone types above 2 are shown as type 0. Type 2 with the invert flag set is
             // shown as UI type 3, which the write path turns back into type 2 plus invert 1.
-            var t1 = ci.AnalogTxCtdcsType;
+            var txToneType = ci.AnalogTxCtdcsType;
 
-            if (t1 > 2)
-                t1 = 0;
+            if (txToneType > 2)
+                txToneType = 0;
 
-            if (t1 == 2 && ci.AnalogTxDcsInvert == 1)
-                t1 = 3;
+            if (txToneType == 2 && ci.AnalogTxDcsInvert == 1)
+                txToneType = 3;
 
             // Type 1 codes are passed as list indices and types 2 and 3 as code values. The write
             // path in BindValues must use the same ValueType for each type.
-            switch (t1)
+            switch (txToneType)
             {
                 case 0:
                     uc_TxCtcssCdcss.SetValue(0, ci.AnalogTxCtdcs, ValueType.Index);
                     break;
                 case 1:
-                    uc_TxCtcssCdcss.SetValue(t1, ci.AnalogTxCtdcs, ValueType.Index);
+                    uc_TxCtcssCdcss.SetValue(txToneType, ci.AnalogTxCtdcs, ValueType.Index);
                     uc_TxCtcssCdcss_First = uc_TxCtcssCdcss.uc_Sub_first;
                     break;
                 case 2:
-                    uc_TxCtcssCdcss.SetValue(t1, ci.AnalogTxCtdcs, ValueType.OValue);
+                    uc_TxCtcssCdcss.SetValue(txToneType, ci.AnalogTxCtdcs, ValueType.OValue);
                     uc_TxCtcssCdcss_First = uc_TxCtcssCdcss.uc_Sub_first;
                     break;
                 case 3:
-                    uc_TxCtcssCdcss.SetValue(t1, ci.AnalogTxCtdcs, ValueType.OValue);
+                    uc_TxCtcssCdcss.SetValue(txToneType, ci.AnalogTxCtdcs, ValueType.OValue);
                     uc_TxCtcssCdcss_First = uc_TxCtcssCdcss.uc_Sub_first;
                     break;
                 default: break;
             }
 
-            var t2 = ci.AnalogRxCtdcsType;
+            var rxToneType = ci.AnalogRxCtdcsType;
 
-            if (t2 > 2)
-                t2 = 0;
+            if (rxToneType > 2)
+                rxToneType = 0;
 
-            if (t2 == 2 && ci.AnalogRxDcsInvert == 1)
-                t2 = 3;
+            if (rxToneType == 2 && ci.AnalogRxDcsInvert == 1)
+                rxToneType = 3;
 
-            switch (t2)
+            switch (rxToneType)
             {
                 case 0:
-                    uc_RxCtcssCdcss.SetValue(t2, ci.AnalogRxCtdcs, ValueType.Index);
+                    uc_RxCtcssCdcss.SetValue(rxToneType, ci.AnalogRxCtdcs, ValueType.Index);
                     break;
                 case 1:
-                    uc_RxCtcssCdcss.SetValue(t2, ci.AnalogRxCtdcs, ValueType.Index);
+                    uc_RxCtcssCdcss.SetValue(rxToneType, ci.AnalogRxCtdcs, ValueType.Index);
                     uc_RxCtcssCdcss_First = uc_RxCtcssCdcss.uc_Sub_first;
                     break;
                 case 2:
-                    uc_RxCtcssCdcss.SetValue(t2, ci.AnalogRxCtdcs, ValueType.OValue);
+                    uc_RxCtcssCdcss.SetValue(rxToneType, ci.AnalogRxCtdcs, ValueType.OValue);
                     uc_RxCtcssCdcss_First = uc_RxCtcssCdcss.uc_Sub_first;
                     break;
                 case 3:
-                    uc_RxCtcssCdcss.SetValue(t2, ci.AnalogRxCtdcs, ValueType.OValue);
+                    uc_RxCtcssCdcss.SetValue(rxToneType, ci.AnalogRxCtdcs, ValueType.OValue);
                     uc_RxCtcssCdcss_First = uc_RxCtcssCdcss.uc_Sub_first;
                     break;
                 default: break;
