@@ -585,7 +585,7 @@ namespace Ralmevik.Cps.Ucs
                 return true;
             }
 
-            var modContact = file.Data.Get<ModuleDataDigitEmergencySystem>(ModuleDataType.DigitEmergencySystem);
+            var emergencyModule = file.Data.Get<ModuleDataDigitEmergencySystem>(ModuleDataType.DigitEmergencySystem);
 
             if (this.uc_DefCall.Value != null)
             {
@@ -613,7 +613,7 @@ namespace Ralmevik.Cps.Ucs
                     // the first available non-analog channel whose own contact is a group call.
                     // With no such channel it gets 65534. This writes into the emergency-system
                     // module, not into the channel, and is skipped when there is no such module.
-                    modContact?.SystemInfoList.ForEach(sys =>
+                    emergencyModule?.SystemInfoList.ForEach(sys =>
                     {
                         if (sys.AnaOrDig != (byte)EmergencySystemInfoType.Ana)//数字
                         {
