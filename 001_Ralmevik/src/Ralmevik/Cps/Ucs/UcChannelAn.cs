@@ -66,7 +66,7 @@ namespace Ralmevik.Cps.Ucs
             Init();
             // The name is checked when the user leaves its box (for OK, Next or another field), not
             // on each keystroke, so a name that begins with another channel's name can be typed.
-            txt_Name.Validated += txt_Name_OnTextBoxTextChanged;
+            txt_Name.Validated += txt_Name_Validated;
         }
 
         private void Init()
@@ -84,7 +84,7 @@ namespace Ralmevik.Cps.Ucs
         {
             Channels = cs;
             // chs is set before BindChannel because the name check in
-            // txt_Name_OnTextBoxTextChanged searches it once the user edits the name.
+            // txt_Name_Validated searches it once the user edits the name.
             chs = Chs;
             var band = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(ModuleDataType.BasicInfo);
             ucCoPttId.Visible = App.Instance.CurrentFile.Data.Header.ModulesInfo[10].Enable;
@@ -714,7 +714,7 @@ namespace Ralmevik.Cps.Ucs
         /// <summary>
         /// 修改信道名称事件
         /// </summary>
-        private void txt_Name_OnTextBoxTextChanged(object sender, EventArgs e)
+        private void txt_Name_Validated(object sender, EventArgs e)
         {
             var name = txt_Name.Value;
             // A name already used by another channel is replaced with "Channel " and the 1-based

@@ -38,7 +38,7 @@ namespace Ralmevik.Cps.Ucs
             this.uc_EncrptyType.SelectIndexChanged += Uc_EncrptyType_SelectIndexChanged;
             // The name is checked when the user leaves its box (for OK, Next or another field), not
             // on each keystroke, so a name that begins with another channel's name can be typed.
-            this.txt_Name.Validated += txt_Name_OnTextBoxTextChanged;
+            this.txt_Name.Validated += txt_Name_Validated;
         }
 
         /// <summary>
@@ -787,7 +787,7 @@ namespace Ralmevik.Cps.Ucs
         /// A name equal, after trimming, to another channel's name in chs is replaced by "Channel "
         /// plus Index + 1, so Index 4 gives "Channel 5".
         /// </summary>
-        private void txt_Name_OnTextBoxTextChanged(object sender, EventArgs e)
+        private void txt_Name_Validated(object sender, EventArgs e)
         {
             var name = this.txt_Name.Value;
             var c = this.chs.Find(a => a.Index != _ci.Index && a.Name.Trim() == name.Trim());
