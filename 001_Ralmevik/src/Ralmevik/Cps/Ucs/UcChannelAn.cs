@@ -111,17 +111,17 @@ namespace Ralmevik.Cps.Ucs
         /// <summary>
         /// 设置发送亚音值
         /// </summary>
-        public void ucTxCtcssShow(string str1)
+        public void ucTxCtcssShow(string text)
         {
-            uc_TxCtcssCdcss.SetValue_uc_Sub(str1);
+            uc_TxCtcssCdcss.SetValue_uc_Sub(text);
         }
 
         /// <summary>
         /// 设置接收亚音值
         /// </summary>
-        public void ucRxCtcssShow(string str1)
+        public void ucRxCtcssShow(string text)
         {
-            uc_RxCtcssCdcss.SetValue_uc_Sub(str1);
+            uc_RxCtcssCdcss.SetValue_uc_Sub(text);
         }
 
         /// <summary>
