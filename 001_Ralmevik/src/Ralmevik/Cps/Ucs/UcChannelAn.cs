@@ -66,7 +66,7 @@ namespace Ralmevik.Cps.Ucs
             Init();
             // The name is checked when the user leaves its box (for OK, Next or another field), not
             // on each keystroke, so a name that begins with another channel's name can be typed.
-            txt_Name.Validated += txt_Name_OnTextBoxTextChanged;
+            txt_Name.Validated += txt_Name_Validated;
         }
 
         private void Init()
@@ -84,9 +84,9 @@ namespace Ralmevik.Cps.Ucs
         {
             Channels = cs;
             // chs is set before BindChannel because the name check in
-            // txt_Name_OnTextBoxTextChanged searches it once the user edits the name.
+            // txt_Name_Validated searches it once the user edits the name.
             chs = Chs;
-            var band = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(1);
+            var band = App.Instance.CurrentFile.Data.Get<ModuleDataBasicInfo>(ModuleDataType.BasicInfo);
             ucCoPttId.Visible = App.Instance.CurrentFile.Data.Header.ModulesInfo[10].Enable;
             // Only with this setting on are both frequencies limited to the band, in MHz. With
             // MinFreq 400 and MaxFreq 470 the hint reads "400Mhz-470Mhz". Otherwise the designer
@@ -111,17 +111,17 @@ namespace Ralmevik.Cps.Ucs
         /// <summary>
         /// 设置发送亚音值
         /// </summary>
-        public void ucTxCtcssShow(string str1)
+        public void ucTxCtcssShow(string text)
         {
-            uc_TxCtcssCdcss.SetValue_uc_Sub(str1);
+            uc_TxCtcssCdcss.SetValue_uc_Sub(text);
         }
 
         /// <summary>
         /// 设置接收亚音值
         /// </summary>
-        public void ucRxCtcssShow(string str1)
+        public void ucRxCtcssShow(string text)
         {
-            uc_RxCtcssCdcss.SetValue_uc_Sub(str1);
+            uc_RxCtcssCdcss.SetValue_uc_Sub(text);
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace Ralmevik.Cps.Ucs
             // _ci is set first: the name check, run when the user leaves the name box, compares a
             // same-named channel's Index with _ci.Index.
             _ci = ci;
-            var module = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(7);
+            var module = App.Instance.CurrentFile.Data.Get<ModuleDataChannel>(ModuleDataType.Channel);
             txt_Name.ValueMaxLen = module.CHAN_NAME_LEN;
             txt_Name.Value = _ci.Name;
             // Stored frequencies are in Hz and the editor shows MHz, so 438500000 becomes 438.5.
@@ -158,8 +158,7 @@ namespace Ralmevik.Cps.Ucs
             // uc_Tx_ValueChanged. In the reverse order the stored receive frequency could be
             // replaced by the transmit one.
             uc_Rx.Value = (decimal)_ci.RxFreq / 1000000;
-            var chanType = _ci.Type;
-            switch (chanType)
+            switch (_ci.Type)
             {
                 // Any other type value leaves the label as it was.
                 case 1: label1.Text = "ANA"; break;
@@ -234,59 +233,59 @@ namespace Ralmevik.Cps.Ucs
 
             // Stored tone types above 2 are shown as type 0. Type 2 with the invert flag set is
             // shown as UI type 3, which the write path turns back into type 2 plus invert 1.
-            var t1 = ci.AnalogTxCtdcsType;
+            var txToneType = ci.AnalogTxCtdcsType;
 
-            if (t1 > 2)
-                t1 = 0;
+            if (txToneType > 2)
+                txToneType = 0;
 
-            if (t1 == 2 && ci.AnalogTxDcsInvert == 1)
-                t1 = 3;
+            if (txToneType == 2 && ci.AnalogTxDcsInvert == 1)
+                txToneType = 3;
 
             // Type 1 codes are passed as list indices and types 2 and 3 as code values. The write
             // path in BindValues must use the same ValueType for each type.
-            switch (t1)
+            switch (txToneType)
             {
                 case 0:
                     uc_TxCtcssCdcss.SetValue(0, ci.AnalogTxCtdcs, ValueType.Index);
                     break;
                 case 1:
-                    uc_TxCtcssCdcss.SetValue(t1, ci.AnalogTxCtdcs, ValueType.Index);
+                    uc_TxCtcssCdcss.SetValue(txToneType, ci.AnalogTxCtdcs, ValueType.Index);
                     uc_TxCtcssCdcss_First = uc_TxCtcssCdcss.uc_Sub_first;
                     break;
                 case 2:
-                    uc_TxCtcssCdcss.SetValue(t1, ci.AnalogTxCtdcs, ValueType.OValue);
+                    uc_TxCtcssCdcss.SetValue(txToneType, ci.AnalogTxCtdcs, ValueType.OValue);
                     uc_TxCtcssCdcss_First = uc_TxCtcssCdcss.uc_Sub_first;
                     break;
                 case 3:
-                    uc_TxCtcssCdcss.SetValue(t1, ci.AnalogTxCtdcs, ValueType.OValue);
+                    uc_TxCtcssCdcss.SetValue(txToneType, ci.AnalogTxCtdcs, ValueType.OValue);
                     uc_TxCtcssCdcss_First = uc_TxCtcssCdcss.uc_Sub_first;
                     break;
                 default: break;
             }
 
-            var t2 = ci.AnalogRxCtdcsType;
+            var rxToneType = ci.AnalogRxCtdcsType;
 
-            if (t2 > 2)
-                t2 = 0;
+            if (rxToneType > 2)
+                rxToneType = 0;
 
-            if (t2 == 2 && ci.AnalogRxDcsInvert == 1)
-                t2 = 3;
+            if (rxToneType == 2 && ci.AnalogRxDcsInvert == 1)
+                rxToneType = 3;
 
-            switch (t2)
+            switch (rxToneType)
             {
                 case 0:
-                    uc_RxCtcssCdcss.SetValue(t2, ci.AnalogRxCtdcs, ValueType.Index);
+                    uc_RxCtcssCdcss.SetValue(rxToneType, ci.AnalogRxCtdcs, ValueType.Index);
                     break;
                 case 1:
-                    uc_RxCtcssCdcss.SetValue(t2, ci.AnalogRxCtdcs, ValueType.Index);
+                    uc_RxCtcssCdcss.SetValue(rxToneType, ci.AnalogRxCtdcs, ValueType.Index);
                     uc_RxCtcssCdcss_First = uc_RxCtcssCdcss.uc_Sub_first;
                     break;
                 case 2:
-                    uc_RxCtcssCdcss.SetValue(t2, ci.AnalogRxCtdcs, ValueType.OValue);
+                    uc_RxCtcssCdcss.SetValue(rxToneType, ci.AnalogRxCtdcs, ValueType.OValue);
                     uc_RxCtcssCdcss_First = uc_RxCtcssCdcss.uc_Sub_first;
                     break;
                 case 3:
-                    uc_RxCtcssCdcss.SetValue(t2, ci.AnalogRxCtdcs, ValueType.OValue);
+                    uc_RxCtcssCdcss.SetValue(rxToneType, ci.AnalogRxCtdcs, ValueType.OValue);
                     uc_RxCtcssCdcss_First = uc_RxCtcssCdcss.uc_Sub_first;
                     break;
                 default: break;
@@ -311,7 +310,7 @@ namespace Ralmevik.Cps.Ucs
         {
             var file = App.Instance.CurrentFile;
             if (file == null) return;
-            _scanlistData = file.Data.Get<ModuleDataScanList>(6);
+            _scanlistData = file.Data.Get<ModuleDataScanList>(ModuleDataType.ScanList);
             if (_scanlistData == null) return;
             var items = _scanlistData.List.Select(a => a).ToList<object>();
             // The blank entry at position 0 stands for no scan list.
@@ -468,7 +467,7 @@ namespace Ralmevik.Cps.Ucs
 
             // No selection, or an item that is not a DigitEmergencySystemInfo, stores 0, the Index
             // of the blank entry.
-            _ci.EmergencySys = uc_anaEmergencySys.Value == null ? (byte)0 : (byte)((uc_anaEmergencySys.Value as DigitEmergencySystemInfo)?.Index ?? 0);
+            _ci.EmergencySys = uc_anaEmergencySys.Value == null ? (byte)0 : (uc_anaEmergencySys.Value as DigitEmergencySystemInfo)?.Index ?? 0;
 
             {
                 var value = uc_PttStrategy.Value;
@@ -602,12 +601,12 @@ namespace Ralmevik.Cps.Ucs
         {
             var file = App.Instance.CurrentFile;
             if (file == null) return;
-            var moudle = file.Data.Get<ModuleDataDigitEmergencySystem>(12);
+            var moudle = file.Data.Get<ModuleDataDigitEmergencySystem>(ModuleDataType.DigitEmergencySystem);
             if (moudle == null) return;
             // Only systems with AnaOrDig 1 are offered. The blank entry with Index 0 comes first,
             // so a stored 0 selects it.
             var emergencySys = from sys in moudle.SystemInfoList
-                               where sys.AnaOrDig == 1 //1模拟。。。。2数字
+                               where sys.AnaOrDig == (byte)EmergencySystemInfoType.Ana //1模拟。。。。2数字
                                select sys;
             var items = new List<DigitEmergencySystemInfo>();
             items.Add(new DigitEmergencySystemInfo() { Index = 0, Name = " " });
@@ -715,7 +714,7 @@ namespace Ralmevik.Cps.Ucs
         /// <summary>
         /// 修改信道名称事件
         /// </summary>
-        private void txt_Name_OnTextBoxTextChanged(object sender, EventArgs e)
+        private void txt_Name_Validated(object sender, EventArgs e)
         {
             var name = txt_Name.Value;
             // A name already used by another channel is replaced with "Channel " and the 1-based

@@ -38,7 +38,7 @@ namespace Ralmevik.Cps.Ucs
             this.uc_EncrptyType.SelectIndexChanged += Uc_EncrptyType_SelectIndexChanged;
             // The name is checked when the user leaves its box (for OK, Next or another field), not
             // on each keystroke, so a name that begins with another channel's name can be typed.
-            this.txt_Name.Validated += txt_Name_OnTextBoxTextChanged;
+            this.txt_Name.Validated += txt_Name_Validated;
         }
 
         /// <summary>
@@ -426,8 +426,6 @@ namespace Ralmevik.Cps.Ucs
                 EncrptyTypeInfo.EncrptyTypeList.Add(new EncrptyTypeInfo { Value = 1, TextToken = "DiChannel.EncrptyType.1", Text = "高级" });
             }
 
-            var items3 = EncrptyTypeInfo.EncrptyTypeList;
-
 
             var items = new List<LangchangeAbleText<byte>>();
             // The blank entry with Value 0 comes first. Only keys with non-empty Content follow,
@@ -436,7 +434,7 @@ namespace Ralmevik.Cps.Ucs
             items.AddRange(data.EncryptInfo.EncList.Where(a => !string.IsNullOrEmpty(a.Content)).Select(t => new LangchangeAbleText<byte> { Value = t.Index, Text = t.Index.ToString(), TextToken = "" }));
             this.uc_EncGrp.SetItems<LangchangeAbleText<byte>>(items);
 
-            this.uc_EncrptyType.SetItems<EncrptyTypeInfo>(items3);
+            this.uc_EncrptyType.SetItems<EncrptyTypeInfo>(EncrptyTypeInfo.EncrptyTypeList);
         }
 
         private void BindEmergencySys()
@@ -557,10 +555,10 @@ namespace Ralmevik.Cps.Ucs
                 object item2 = this.uc_RcvGroupIndex.Value;
                 // Outside RCA mode the items are RgInfo. In RCA mode they are value/name pairs and
                 // the second read wins.
-                this._ci.RxGroupListIndex = (ushort)((item2 as RgInfo)?.Index ?? 0);
+                this._ci.RxGroupListIndex = (item2 as RgInfo)?.Index ?? 0;
                 if (Settings.IsRCA)
                 {
-                    this._ci.RxGroupListIndex = (ushort)((item2 as LangchangeAbleText<ushort>)?.Value ?? 0);
+                    this._ci.RxGroupListIndex = (item2 as LangchangeAbleText<ushort>)?.Value ?? 0;
                 }
             }
 
@@ -575,7 +573,7 @@ namespace Ralmevik.Cps.Ucs
             else
             {
                 object item = this.uc_EmergencySys.Value;
-                this._ci.EmergencySys = (byte)((item as DigitEmergencySystemInfo)?.Index ?? 0);
+                this._ci.EmergencySys = (item as DigitEmergencySystemInfo)?.Index ?? 0;
             }
 
             // This early return leaves the default contact, PTT strategy, roaming, GPS, AES and
@@ -587,7 +585,7 @@ namespace Ralmevik.Cps.Ucs
                 return true;
             }
 
-            var modContact = file.Data.Get<ModuleDataDigitEmergencySystem>(ModuleDataType.DigitEmergencySystem);
+            var emergencyModule = file.Data.Get<ModuleDataDigitEmergencySystem>(ModuleDataType.DigitEmergencySystem);
 
             if (this.uc_DefCall.Value != null)
             {
@@ -615,7 +613,7 @@ namespace Ralmevik.Cps.Ucs
                     // the first available non-analog channel whose own contact is a group call.
                     // With no such channel it gets 65534. This writes into the emergency-system
                     // module, not into the channel, and is skipped when there is no such module.
-                    modContact?.SystemInfoList.ForEach(sys =>
+                    emergencyModule?.SystemInfoList.ForEach(sys =>
                     {
                         if (sys.AnaOrDig != (byte)EmergencySystemInfoType.Ana)//数字
                         {
@@ -789,7 +787,7 @@ namespace Ralmevik.Cps.Ucs
         /// A name equal, after trimming, to another channel's name in chs is replaced by "Channel "
         /// plus Index + 1, so Index 4 gives "Channel 5".
         /// </summary>
-        private void txt_Name_OnTextBoxTextChanged(object sender, EventArgs e)
+        private void txt_Name_Validated(object sender, EventArgs e)
         {
             var name = this.txt_Name.Value;
             var c = this.chs.Find(a => a.Index != _ci.Index && a.Name.Trim() == name.Trim());
