@@ -31,7 +31,7 @@ namespace Ralmevik.Cps.Modules
         public override void BindData(DataLayout data)
         {
             // Block 1 holds the basic information; a missing block keeps the old Data.
-            ModuleDataBasicInfo m = data.Get<ModuleDataBasicInfo>(1);
+            ModuleDataBasicInfo m = data.Get<ModuleDataBasicInfo>(ModuleDataType.BasicInfo);
             if (m == null)
                 return;
             this.Data = m;

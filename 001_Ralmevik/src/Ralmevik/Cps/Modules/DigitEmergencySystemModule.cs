@@ -31,7 +31,7 @@ namespace Ralmevik.Cps.Modules
         public override void BindData(DataLayout data)
         {
             // Block 12 holds the emergency systems; a missing block keeps the old Data.
-            ModuleDataDigitEmergencySystem m = data.Get<ModuleDataDigitEmergencySystem>(12);
+            ModuleDataDigitEmergencySystem m = data.Get<ModuleDataDigitEmergencySystem>(ModuleDataType.DigitEmergencySystem);
             if (m == null)
                 return;
             this.Data = m;

@@ -32,7 +32,7 @@ namespace Ralmevik.Cps.Modules
         {
             // Part 17 of the layout holds the roaming data. When it is missing, MData keeps its
             // old value and no event is raised.
-            var fields = data.Get<ModuleDataRoaming>(17);
+            var fields = data.Get<ModuleDataRoaming>(ModuleDataType.Roaming);
 
             if (fields == null) return;
 

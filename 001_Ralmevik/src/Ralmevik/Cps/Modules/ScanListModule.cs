@@ -32,7 +32,7 @@ namespace Ralmevik.Cps.Modules
         {
             // Part 6 of the layout holds the scan lists. When it is missing, the old Data is kept
             // and listeners are not told.
-            var fields = data.Get<ModuleDataScanList>(6);
+            var fields = data.Get<ModuleDataScanList>(ModuleDataType.ScanList);
 
             if (fields == null) return;
 
