@@ -91,8 +91,8 @@ namespace Ralmevik.Cps.Modules
         private void OpenEditor(ChannelData ch)
         {
             var all = _m.MData.ChannelList;
-            bool analog = ch.Type == 1;
-            List<ChannelData> kind = all.FindAll(a => a.Available && (a.Type == 1) == analog);
+            bool analog = ch.Type == (byte)RadioProtocol.Analog;
+            List<ChannelData> kind = all.FindAll(a => a.Available && (a.Type == (byte)RadioProtocol.Analog) == analog);
             if (analog)
                 uc_An.BindChannels(kind, kind.IndexOf(ch), all);
             else
