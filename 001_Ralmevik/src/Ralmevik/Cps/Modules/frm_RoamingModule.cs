@@ -19,7 +19,7 @@ namespace Ralmevik.Cps.Modules
         readonly List<ChannelData> _RoamingListChannels = new List<ChannelData>();
 
         private bool _isNeedRefeshSettings = false;
-        private bool valid = false;
+        private bool _keyRejected = false;
         private TextBox txtInput;
 
         private int? CurrentRGIndex = null;
@@ -209,7 +209,7 @@ namespace Ralmevik.Cps.Modules
             try
             {
                 // Set by txt_WaitTime_KeyPress when a key was rejected, so this change is ignored.
-                if (valid)
+                if (_keyRejected)
                 {
                     return;
                 }
@@ -249,11 +249,11 @@ namespace Ralmevik.Cps.Modules
             if ((e.KeyChar != 8) && (!char.IsDigit(e.KeyChar)))
             {
                 e.Handled = true;
-                valid = true;
+                _keyRejected = true;
             }
             else
             {
-                valid = false;
+                _keyRejected = false;
             }
         }
 
