@@ -17,8 +17,7 @@ namespace Ralmevik.Cps.Host.Write
         {
             get
             {
-                var rw = new HostReadPacket();
-                return rw.Cmd;
+                return new HostReadPacket().Cmd;
             }
         }
         public CpsWriteReadCommandTask( uint address)

@@ -16,8 +16,7 @@ namespace Ralmevik.Cps.Host.Write
         {
             get
             {
-                var rw = new HostActiveComfirmPacket();
-                return rw.Cmd;
+                return new HostActiveComfirmPacket().Cmd;
             }
         }
         public HostActivePacketTask( uint address)

@@ -17,8 +17,7 @@ namespace Ralmevik.Cps.Host.Write
         {
             get
             {
-                var rw = new HostCancelReadPacket();
-                return rw.Cmd;
+                return new HostCancelReadPacket().Cmd;
             }
         }
         public uint ReadComfirmStarAddress { get; private set; }

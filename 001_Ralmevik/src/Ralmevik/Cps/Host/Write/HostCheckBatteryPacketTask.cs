@@ -14,8 +14,7 @@ namespace Ralmevik.Cps.Host.Write
         {
             get
             {
-                var rw = new HostCheckBatteryPacket();
-                return rw.Cmd;
+                return new HostCheckBatteryPacket().Cmd;
             }
         }
 

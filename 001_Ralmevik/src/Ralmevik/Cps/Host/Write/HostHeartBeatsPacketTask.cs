@@ -17,8 +17,7 @@ namespace Ralmevik.Cps.Host.Write
         {
             get
             {
-                var rw = new HostHeartBeatsComfirmPacket();
-                return rw.Cmd;
+                return new HostHeartBeatsComfirmPacket().Cmd;
             }
         }
         public HostHeartBeatsPacketTask(uint address)

@@ -15,8 +15,7 @@ namespace Ralmevik.Cps.Host.Write
         {
             get
             {
-                var rw = new HostReadComfirmFinishPacket();
-                return rw.Cmd;
+                return new HostReadComfirmFinishPacket().Cmd;
             }
         }
 

@@ -15,8 +15,7 @@ namespace Ralmevik.Cps.Host.Write
         {
             get
             {
-                var rw = new HostReadComfirmPacket();
-                return rw.Cmd;
+                return new HostReadComfirmPacket().Cmd;
             }
         }
         public HostReadComfirmPacketTask( uint address)

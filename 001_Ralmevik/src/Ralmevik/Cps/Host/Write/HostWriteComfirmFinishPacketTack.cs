@@ -16,8 +16,7 @@ namespace Ralmevik.Cps.Host.Write
         {
             get
             {
-                var rw = new HostWriteComfirmFinishPacket();
-                return rw.Cmd;
+                return new HostWriteComfirmFinishPacket().Cmd;
             }
         }
         public HostWriteComfirmFinishPacketTack(uint address)

@@ -24,8 +24,7 @@ namespace Ralmevik.Cps.Host.Write
         {
             get
             {
-                var rw = new HostWriteComfirmPacket();
-                return rw.Cmd;
+                return new HostWriteComfirmPacket().Cmd;
             }
         }
 
