@@ -75,9 +75,7 @@ namespace Ralmevik.Cps.Host
 
             while (IsBusy) //wait work, otherwise,the eoor will be cause
             {
-                var f = DateTime.Now.Subtract(now).TotalMilliseconds;
-
-                if (f > 5000)
+                if (DateTime.Now.Subtract(now).TotalMilliseconds > 5000)
                     throw new TimeoutException("SerialPort Error");
             }
 
