@@ -18,8 +18,7 @@ namespace Ralmevik.Cps.Protocol.Calls
         public GCallCountWriteRequest(ushort count) : base()
         {
             Count = count;
-            var len = BitConverter.GetBytes(count);
-            DataPayload = len;
+            DataPayload = BitConverter.GetBytes(count);
 
             Length = (byte)(6 + DataPayload.Length);
             CalCheckSum();

@@ -20,9 +20,7 @@ namespace Ralmevik.Cps.Protocol.Calls
         {
             Count = count;
 
-            var len = BitConverter.GetBytes(count);
-
-            DataPayload = len;
+            DataPayload = BitConverter.GetBytes(count);
 
             // Six header bytes plus the two count bytes.
             Length = 8;
