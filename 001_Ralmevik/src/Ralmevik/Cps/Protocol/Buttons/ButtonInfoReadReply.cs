@@ -23,7 +23,7 @@ namespace Ralmevik.Cps.Protocol.Buttons
                 ButtonInfo = new DTO.ProgramButtonInfo();
                 ButtonInfo.ButtonIndex = data[5];
                 ButtonInfo.FuncIndexShortPress= data[6];
-                ButtonInfo.FuncIndexLongPress =(byte)data[7];
+                ButtonInfo.FuncIndexLongPress = data[7];
             }
 
 
