@@ -89,7 +89,7 @@ namespace Ralmevik.NetStream
         private Object _packageLock = new Object();
 
         /// <summary>
-        /// Nothing in the code shown ever sets this to true, so the dispatcher getters never return
+        /// Nothing ever sets this to true, so the dispatcher getters never return
         /// null through it.
         /// </summary>
         private static bool _disposed = false;

@@ -107,7 +107,7 @@ namespace Ralmevik.NetStream.Buffer
         /// </summary>
         /// <returns></returns>
         public BufferBlock CreateBuffer() {
-            // _blockCount is never incremented in the code shown, so this check only fails when
+            // _blockCount is never incremented, so this check only fails when
             // capacity is 0 or less.
             if (this._capcapacity - this._blockCount <= 0)  { 
                 // 没有足够的空间可用，返回null.
