@@ -97,9 +97,8 @@ namespace Ralmevik.NetStream
                     // 派发
 					dispatchEventItemDelegate(eventItem);
 				}
-				catch (Exception exp)
+				catch (Exception)
 				{
-                    string str = exp.Message;
 				}
 			}
 		}
@@ -172,11 +171,10 @@ namespace Ralmevik.NetStream
 				{
 					item.Listener(item.Sender, item.EventArgs);
 				}
-				catch (Exception exp)
+				catch (Exception)
 				{
                     // Listener exceptions are swallowed here, so they never reach the dispatcher
                     // thread or the sender.
-                    string str = exp.Message;
 				}
 				// restore async event to old (maybe null, because is sync event)
 				Thread.SetData(Thread.GetNamedDataSlot("EventDispatcher"), old);
@@ -313,8 +311,7 @@ namespace Ralmevik.NetStream
 			{
 				lock (_lockObject)
 				{
-					EventThreadItem item = _queue.Count > 0 ? _queue.Dequeue() : null;
-					return item;
+					return _queue.Count > 0 ? _queue.Dequeue() : null;
 				}
 			}
 

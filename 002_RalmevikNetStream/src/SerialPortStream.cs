@@ -255,9 +255,8 @@ namespace Ralmevik.NetStream
                         }
                         this.serialPort.Write(bytes, offset, length);
                     }
-                    catch (Exception exp)
+                    catch (Exception)
                     {
-                        string str = exp.Message;
                         // 不能向外抛出，会导致中断发送
                         continue;
                     }
