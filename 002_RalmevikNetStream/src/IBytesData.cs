@@ -67,10 +67,10 @@ namespace Ralmevik.NetStream
     /// </summary>
     public class SerialPortProccess
     {
-        public SerialPortProccess(int v, int v2)
+        public SerialPortProccess(int offset, int length)
         {
-            this.Value1 = v;
-            this.Value2 = v2;
+            this.Value1 = offset;
+            this.Value2 = length;
         }
 
         public int Value1 { get; set; }
